@@ -1,0 +1,72 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.ComponentModel;
+using System.Windows.Interop;
+using RegistModel;
+using RegistModule.DataAccess;
+using RegistModule.Helper;
+using RegistModule.Debug;
+
+namespace RegistModule
+{
+    /// <summary>
+    /// MainWindow.xaml の相互作用ロジック
+    /// </summary>
+    public partial class MainWindow: Window
+    {
+        /// <summary>
+        /// Window
+        ///コンストラクタ
+        /// </summary>
+        public MainWindow()
+        {
+            // In design mode the constructor returns before InitializeComponent, so no title or
+            // icon is loaded.
+            if (MyDebug.IsInDesignMode()) return;
+            InitializeComponent();
+
+            //タイトル　:ウインドウ上部表示
+            this.Title = MyCommonUty.ReadResx("DefRegistRemote");
+            //Icon
+            this.Icon = MyCommonUty.GetMainIcon();
+        }
+
+       /// <summary>
+       /// A finalizer runs on the GC thread at a time that cannot be predicted, so the save happens
+       /// late and off the UI thread.
+       /// </summary>
+       ~MainWindow()
+        {
+            AllGroupRegistInfoRepository.GetInstance().SaveGroupFileDataInfos();
+        }
+
+        #region バグが出たので × ボタンを無効にする
+        protected override void OnSourceInitialized(EventArgs e)
+        {
+            base.OnSourceInitialized(e);
+            // Any Win32API failure is ignored so the window still opens.
+            try
+            {
+                Win32API m_Win32 = new Win32API(this);
+                m_Win32.SourceInitialized();
+            }
+            catch
+            {
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// 終了時
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            // This is a new Win32API instance, not the one created in OnSourceInitialized.
+            Win32API m_Win32 = new Win32API(this);
+            m_Win32.Close();
+        }
+    }
+}

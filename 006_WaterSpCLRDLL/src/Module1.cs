@@ -1,0 +1,1765 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+
+internal partial class Module1
+{
+	[FixedAddressValueType]
+	internal static int uninitializedFlag;
+	[FixedAddressValueType]
+	internal static b.Progress.State domainInitState;
+	[FixedAddressValueType]
+	internal static bool defaultDomainFlag;
+	[FixedAddressValueType]
+	internal static b.Progress.State nativeInitState;
+	[FixedAddressValueType]
+	internal static int initializedFlag;
+	[FixedAddressValueType]
+	internal static b.Progress.State vtableInitState;
+	[FixedAddressValueType]
+	internal static b.Progress.State processInitState;
+	[FixedAddressValueType]
+	internal static uint __exit_list_size_app_domain;
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	[FixedAddressValueType]
+	internal static unsafe void* lockHandlePointer;
+	[FixedAddressValueType]
+	internal static int lockReferenceCount;
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* _getFiberPtrId();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _amsg_exit(int code);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void __security_init_cookie();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void Sleep(uint milliseconds);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ReportLoadFailure(string message, Exception innerException);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ReportLoadFailure(string message);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ReportInitializationFailure();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ReportNestedFailure(Exception innerException, Exception nestedException);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void RegisterUnloadEventHandler(EventHandler handler);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _cexit();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* _encode_pointer(void* pointer);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* _decode_pointer(void* pointer);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* _encoded_null();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetConfig_USB(ag* request, ah* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_SetConfig_USB(af* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool TdWaterSp_HardwareResetDongle_USB();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_ReadDataAddr_USB(ad* request, ae* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetLoggingAllData_320_USB(ab* request, ac** response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetLoggingData_320_USB(ab* request, ac* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetCurrentData_320_USB(l* request, aa* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint TdWaterSp_GetErrorState();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetRHLoggingAllData_USB(y* request, z** response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetRHLoggingData_USB(y* request, z* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingAllData_USB(w* request, x** response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingData_USB(w* request, x* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetRecState_USB(l* request, v* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetSprinklerInfo_USB(u* request, s* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_SetSprinklerInfo_USB(s* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_CloseBulb_USB(l* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_OpenBulb_USB(r* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetTime_USB(l* request, q* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_SetTime_USB(p* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetRSSIInfo_USB(l* request, o* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_SetDeviceInfo_USB(m* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetDeviceInfo_USB(l* request, n* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_SetDongleDeviceInfo_USB(m* request, l* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool TdWaterSp_GetDongleDeviceInfo_USB(l* request, m* response);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int TdWaterSp_GetMaxSprinklerCount();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void TdWaterSp_SetMaxSprinklerCount(int count);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int TdWaterSp_GetMaxHopCount();
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void TdWaterSp_SetMaxHopCount(int count);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* memset(void* destination, int value, uint count);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* memcpy(void* destination, void* source, uint count);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void delete(void* pointer);
+
+	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* @new(uint size);
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool HasNativeDllMainReason()
+	{
+		return Module1.__native_dllmain_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsProcessAttach()
+	{
+		return Module1.__native_dllmain_reason == 1U;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsProcessDetach()
+	{
+		return Module1.__native_dllmain_reason == 0U;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool HasNativeVcclritReason()
+	{
+		return Module1.__native_vcclrit_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsOutsideLoaderLock()
+	{
+		// Native start-up work may run only when no DllMain reason is recorded, when a vcclrit
+		// reason exists, or when the reason is neither attach (1) nor detach (0). A reason of
+		// uint.MaxValue means none was recorded.
+		return !Module1.HasNativeDllMainReason() || Module1.HasNativeVcclritReason() || (!Module1.IsProcessAttach() && !Module1.IsProcessDetach());
+	}
+
+	/// <summary>
+	/// This is a no-op callback that only keeps a value alive. It always returns 0.
+	/// </summary>
+	internal static unsafe int KeepAliveCallback(void* cookie)
+	{
+		GC.KeepAlive(int.MaxValue);
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool NeedsNativeInitialization()
+	{
+		return (Module1.ce() && !Module1.bc) || (Module1.cf() && !Module1.be && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetPerProcessFlag()
+	{
+		return Module1.bd;
+	}
+
+	internal static void ResetInitializedFlag()
+	{
+		Module1.initializedFlag = 0;
+	}
+
+	internal static void ResetUninitializedFlag()
+	{
+		Module1.uninitializedFlag = 0;
+	}
+
+	internal static void ResetDefaultDomainFlag()
+	{
+		Module1.defaultDomainFlag = false;
+	}
+
+	internal static void ResetVtableInitState()
+	{
+		Module1.vtableInitState = b.Progress.State.None;
+	}
+
+	internal static void ResetNativeInitState()
+	{
+		Module1.nativeInitState = b.Progress.State.None;
+	}
+
+	internal static void ResetProcessInitState()
+	{
+		Module1.processInitState = b.Progress.State.None;
+	}
+
+	internal static void ResetDomainInitState()
+	{
+		Module1.domainInitState = b.Progress.State.None;
+	}
+
+	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* languageSupport)
+	{
+		Module1.SetMessage((f*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		Module1.ci();
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void RegisterUnloadHandler(b.LanguageSupport* languageSupport)
+	{
+		Module1.SetMessage((f*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
+		Module1.RegisterUnloadEventHandler(new EventHandler(Module1.OnDomainUnload));
+	}
+
+	internal static void RunAppExitCallback()
+	{
+		Module1._app_exit_callback();
+	}
+
+	/// <summary>
+	/// bc and be are always cleared. The C runtime is shut down with _cexit, and the startup state
+	/// rewound, only when bn shows this module started it. Skipping that check would tear down a
+	/// runtime that other code still owns.
+	/// </summary>
+	internal unsafe static int ShutdownNative(void* cookie)
+	{
+		Module1._exit_callback();
+		Module1.bc = false;
+		bool flag = Module1.bn;
+		if (flag)
+		{
+			Module1._cexit();
+			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
+			Module1.bn = false;
+		}
+		Module1.be = false;
+		return 0;
+	}
+
+	[PrePrepareMethod]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static void OnDomainUnload(object source, EventArgs arguments)
+	{
+		// The exchange on uninitializedFlag makes sure the unload work runs at most once, even if
+		// unload is raised more than once or from several threads.
+		bool flag = Module1.initializedFlag != 0 && Interlocked.Exchange(ref Module1.uninitializedFlag, 1) == 0;
+		if (flag)
+		{
+			// The exit callback runs for every domain. cz runs only when the last domain reference
+			// drops the count to zero.
+			bool flag2 = Interlocked.Decrement(ref Module1.bf) == 0;
+			Module1._app_exit_callback();
+			bool flag3 = flag2;
+			if (flag3)
+			{
+				Module1.cz();
+			}
+		}
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal unsafe static void CleanupAfterFailure(b.LanguageSupport* languageSupport, Exception innerException)
+	{
+		try
+		{
+			bool flag = Interlocked.Decrement(ref Module1.bf) == 0;
+			Module1.RunAppExitCallback();
+			bool flag2 = flag;
+			if (flag2)
+			{
+				Module1.cz();
+			}
+		}
+		catch (Exception ex)
+		{
+			Module1.ReportNestedFailure(innerException, ex);
+		}
+		catch
+		{
+			Module1.ReportNestedFailure(innerException, null);
+		}
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal unsafe static void Initialize(b.LanguageSupport* languageSupport)
+	{
+		// success is set inside an empty try with a finally, so the increment of bf cannot be cut
+		// off by an asynchronous abort. Cleanup then decrements only if the increment really
+		// happened.
+		bool success = false;
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			Module1.SetMessage((f*)languageSupport, "The C++ module failed to load.\n");
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				Interlocked.Increment(ref Module1.bf);
+				success = true;
+			}
+			Module1.cw(languageSupport);
+		}
+		catch (Exception ex)
+		{
+			bool flag = success;
+			if (flag)
+			{
+				Module1.CleanupAfterFailure(languageSupport, ex);
+			}
+			// The message reported is the last one set through SetMessage, so it names the stage
+			// that failed.
+			Module1.ReportLoadFailure(Module1.GetMessage((f*)languageSupport), ex);
+		}
+		catch
+		{
+			bool flag2 = success;
+			if (flag2)
+			{
+				Module1.CleanupAfterFailure(languageSupport, null);
+			}
+			Module1.ReportLoadFailure(Module1.GetMessage((f*)languageSupport), null);
+		}
+	}
+
+	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* languageSupport)
+	{
+		Module1.AllocateMessageHandle((f*)languageSupport);
+		return languageSupport;
+	}
+
+	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* languageSupport)
+	{
+		Module1.FreeMessageHandle((f*)languageSupport);
+	}
+
+	/// <summary>
+	/// The GCHandle value is stored as 32 bits. This assumes handle values fit in an int, as on a
+	/// 32-bit process. On 64-bit, ToInt32 can overflow.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static f* AllocateMessageHandle(f* holder)
+	{
+		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+		*(int*)holder = handle.ToInt32();
+		return holder;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void FreeMessageHandle(f* holder)
+	{
+		GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
+		handle.Free();
+		*(int*)holder = 0;
+	}
+
+	/// <summary>
+	/// This swaps the handle's target so the GCHandle itself is not reallocated.
+	/// AllocateMessageHandle must have run first.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static f* SetMessage(f* holder, string message)
+	{
+		GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
+		handle.Target = message;
+		return holder;
+	}
+
+	internal unsafe static string GetMessage(f* holder)
+	{
+		return (string)((GCHandle)new IntPtr(*(int*)holder)).Target;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static ValueType GetLockHandle()
+	{
+		bool flag = Module1.lockHandlePointer != null;
+		ValueType result;
+		if (flag)
+		{
+			result = GCHandle.FromIntPtr(new IntPtr(Module1.lockHandlePointer));
+		}
+		else
+		{
+			result = null;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void SetLockObject(object value)
+	{
+		Module1.lockHandlePointer = null;
+		Module1.dl(value);
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsLockCreated()
+	{
+		return Module1.dm() != null;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static void AddLockReference()
+	{
+		// The lock object is created lazily on the first reference, and the count starts again
+		// from zero. Calls are not synchronized, so add and release must not race.
+		bool flag = !Module1.IsLockCreated();
+		if (flag)
+		{
+			object lockObject = new object();
+			Module1.lockHandlePointer = null;
+			Module1.dl(lockObject);
+			Module1.lockReferenceCount = 0;
+		}
+		Module1.lockReferenceCount++;
+	}
+
+	[DebuggerStepThrough]
+	internal static void ReleaseLockReference()
+	{
+		// Dropping to zero releases the lock through dn. An unmatched release drives the count
+		// negative, and the lock is never freed.
+		Module1.lockReferenceCount--;
+		bool flag = Module1.lockReferenceCount == 0;
+		if (flag)
+		{
+			Module1.dn();
+		}
+	}
+
+	[DebuggerStepThrough]
+	internal static void EnterLock()
+	{
+		Monitor.Enter(Module1.dm());
+	}
+
+	[DebuggerStepThrough]
+	internal static void ExitLock()
+	{
+		Monitor.Exit(Module1.dm());
+	}
+
+	/// <summary>
+	/// This returns false and enters nothing when no lock exists. The result must decide whether
+	/// TryExitLock or ExitLock is called afterward.
+	/// </summary>
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryEnterLock()
+	{
+		bool result = false;
+		bool flag = Module1.IsLockCreated();
+		if (flag)
+		{
+			Monitor.Enter(Module1.dm());
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryExitLock()
+	{
+		bool result = false;
+		bool flag = Module1.IsLockCreated();
+		if (flag)
+		{
+			Monitor.Exit(Module1.dm());
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool AcquireLockReference()
+	{
+		Module1.AddLockReference();
+		return Module1.IsLockCreated();
+	}
+
+	[DebuggerStepThrough]
+	internal static void ReleaseLockReferenceAtExit()
+	{
+		Module1.lockReferenceCount--;
+		bool flag = Module1.lockReferenceCount == 0;
+		if (flag)
+		{
+			Module1.dn();
+		}
+	}
+
+	/// <summary>
+	/// 128 bytes gives 32 four-byte entries, which is why the size is set to 32. The begin and end
+	/// pointers are stored encoded and must be decoded before use. Nothing is allocated if the lock
+	/// reference failed, and 0 is returned.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_m()
+	{
+		bool flag = Module1.AcquireLockReference();
+		int result = 0;
+		bool flag2 = flag;
+		if (flag2)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			Module1.bs = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
+			Module1.bt = Module1.bs;
+			Module1.br = 32U;
+			result = 1;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// This uses the same 32-entry layout as _initatexit_m, but it always returns 1, even when the
+	/// lock reference failed and no list was allocated.
+	/// </summary>
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_app_domain()
+	{
+		bool flag = Module1.AcquireLockReference();
+		bool flag2 = flag;
+		if (flag2)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
+			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
+			Module1.__exit_list_size_app_domain = 32U;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetThisModuleHandle()
+	{
+		return typeof(b.ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	internal unsafe static delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+	{
+		// The function pointer value is treated as a metadata token of this module and resolved to
+		// a real entry point.
+		RuntimeMethodHandle handle = Module1.GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
+		return (delegate*<void*>)handle.GetFunctionPointer().ToPointer();
+	}
+
+	/// <summary>
+	/// Each InitRoute* helper starts the shared 84-byte header and then starts the command body at
+	/// offset 84. Changing the header size means changing every one of these helpers together.
+	/// </summary>
+	internal unsafe static l* InitRouteDummy(l* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitDummy((DummyClass*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static m* InitRouteRegistInfo(m* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static n* InitRouteDeviceInfo(n* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitDeviceInfo((DeviceInfoComData*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static o* InitRouteRssiInfo(o* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitRssiInfo((RSSIInfoComData*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static p* InitRouteSetTime(p* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitSetTime((Cmd_SetTime*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static q* InitRouteGetTime(q* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitGetTime((Cmd_GetTime*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static r* InitRouteOpenBulb(r* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitOpenBulb((Cmd_OpenBulb*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static s* InitRouteSetSprinklerInfo(s* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.jz((Cmd_SetSprinklerInfo*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static u* InitRouteGetSprinklerInfo(u* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitSprinklerInfoSend((Cmd_GetSprinklerInfo_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static v* InitRouteGetRecState(v* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitRecState((Cmd_GetRecState*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static w* InitRouteSprinklerLoggingSend(w* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitSprinklerLoggingSend((Cmd_GetSprinklerLoggingData_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static x* InitRouteSprinklerLoggingRecv(x* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.jn((Cmd_GetSprinklerLoggingData_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static y* InitRouteRHLoggingSend(y* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitRHLoggingSend((Cmd_GetRHLoggingData_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static z* InitRouteRHLoggingRecv(z* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.jj((Cmd_GetRHLoggingData_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static aa* InitRouteCurrentData(aa* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitCurrentDataRecv((Cmd_GetCurrentData_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ab* InitRouteLogging320Send(ab* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitLogging320Send((Cmd_GetLoggingData_320_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ac* InitRouteLogging320Recv(ac* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.jc((Cmd_GetLoggingData_320_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ad* InitRouteReadDataAddrSend(ad* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitReadDataAddrSend((Cmd_ReadDataAddr_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ae* InitRouteReadDataAddrRecv(ae* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitReadDataAddrRecv((Cmd_ReadDataAddr_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static af* InitRouteWriteConfig(af* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitWriteConfigSend((Cmd_WriteConfig_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ag* InitRouteReadConfigSend(ag* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitReadConfigSend((Cmd_ReadConfig_Send*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static ah* InitRouteReadConfigRecv(ah* data)
+	{
+		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
+		Module1.InitReadConfigRecv((Cmd_ReadConfig_Recv*)((byte*)data + 84));
+		return data;
+	}
+
+	internal unsafe static void SetRoute(l* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(m* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(p* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(r* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(s* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(u* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(w* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(y* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(ab* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(ad* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(af* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	internal unsafe static void SetRoute(ag* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
+	}
+
+	/// <summary>
+	/// Every routed packet starts with the same header: serial at 0, group at 4, address at 6,
+	/// channel at 8, hop count at 12, route bytes from 16, status byte at 80. The command body
+	/// always starts at offset 84.
+	/// </summary>
+	internal unsafe static void SetRoute(RegistRouteInfo* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	{
+		*(ushort*)((byte*)data + 4) = groupID;
+		*(ushort*)((byte*)data + 8) = channelID;
+		*(int*)((byte*)data + 12) = hopLength;
+		// hopLength is not checked here. The route area set up by InitRegistRouteInfo is 64 bytes
+		// (16 to 79), so hopLength must stay between 0 and 64. A larger value runs into the status
+		// byte at 80 and then into the command body. A zero or negative value copies no route
+		// bytes.
+		for (int i = 0; i < hopLength; i++)
+		{
+			*((byte*)data + 16 + i) = deviceRoute[i];
+		}
+	}
+
+	internal unsafe static void SetReadConfigCount(Cmd_ReadConfig_Send* data, ushort count)
+	{
+		*(ushort*)((byte*)data + 2) = count;
+	}
+
+	internal unsafe static void SetReadConfigNo(Cmd_ReadConfig_Send* data, ushort configNo)
+	{
+		*(ushort*)data = configNo;
+	}
+
+	/// <summary>
+	/// Exactly 32 bytes are always copied. writeData must point to at least 32 readable bytes.
+	/// </summary>
+	internal unsafe static void SetWriteConfigData(Cmd_WriteConfig_Send* data, byte* writeData)
+	{
+		Module1.memcpy(data, writeData, 32U);
+	}
+
+	internal unsafe static byte* GetReadDataAddrBuffer(Cmd_ReadDataAddr_Recv* data)
+	{
+		return (byte*)data + 4;
+	}
+
+	internal unsafe static ushort GetReadDataAddrCount(Cmd_ReadDataAddr_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 2);
+	}
+
+	internal unsafe static ushort GetReadDataAddrStartPos(Cmd_ReadDataAddr_Recv* data)
+	{
+		return *(ushort*)data;
+	}
+
+	internal unsafe static void SetReadDataAddrCount(Cmd_ReadDataAddr_Send* data, ushort count)
+	{
+		*(ushort*)((byte*)data + 2) = count;
+	}
+
+	internal unsafe static void SetReadDataAddrStartPos(Cmd_ReadDataAddr_Send* data, ushort startPos)
+	{
+		*(ushort*)data = startPos;
+	}
+
+	internal unsafe static uint GetLogging320Field16(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(uint*)((byte*)data + 16);
+	}
+
+	internal unsafe static ushort GetLogging320Field12(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 12);
+	}
+
+	internal unsafe static ushort GetLogging320Field10(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 10);
+	}
+
+	internal unsafe static ushort GetLogging320Field8(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetLogging320Field6(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 6);
+	}
+
+	internal unsafe static ushort GetLogging320Field4(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetLogging320Field0(Cmd_GetLoggingData_320_Recv* data)
+	{
+		return *(uint*)data;
+	}
+
+	/// <summary>
+	/// Only the low 16 bits of count are stored. A count above 65535 is silently truncated; for
+	/// example, 65536 becomes 0.
+	/// </summary>
+	internal unsafe static void SetLogging320Count(Cmd_GetLoggingData_320_Send* data, uint count)
+	{
+		*(short*)((byte*)data + 4) = (short)count;
+	}
+
+	internal unsafe static void SetLogging320StartPos(Cmd_GetLoggingData_320_Send* data, ushort startPos)
+	{
+		*(ushort*)((byte*)data + 2) = startPos;
+	}
+
+	internal unsafe static void SetLogging320BasePos(Cmd_GetLoggingData_320_Send* data, ushort basePos)
+	{
+		*(ushort*)data = basePos;
+	}
+
+	internal unsafe static ushort GetCurrentDataField12(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 12);
+	}
+
+	internal unsafe static ushort GetCurrentDataField10(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 10);
+	}
+
+	internal unsafe static ushort GetCurrentDataField8(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetCurrentDataField6(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 6);
+	}
+
+	internal unsafe static ushort GetCurrentDataField4(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetCurrentDataField0(Cmd_GetCurrentData_Recv* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static void SetRHLoggingEndTime(Cmd_GetRHLoggingData_Send* data, uint endTime)
+	{
+		*(uint*)((byte*)data + 8) = endTime;
+	}
+
+	internal unsafe static ushort GetRHLoggingField10(Cmd_GetRHLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 10);
+	}
+
+	internal unsafe static ushort GetRHLoggingField8(Cmd_GetRHLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetRHLoggingField6(Cmd_GetRHLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 6);
+	}
+
+	internal unsafe static ushort GetRHLoggingField4(Cmd_GetRHLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetRHLoggingField0(Cmd_GetRHLoggingData_Recv* data)
+	{
+		return *(uint*)data;
+	}
+
+	/// <summary>
+	/// As with the 320 logging count, count is cut down to 16 bits.
+	/// </summary>
+	internal unsafe static void SetRHLoggingCount(Cmd_GetRHLoggingData_Send* data, uint count)
+	{
+		*(short*)((byte*)data + 4) = (short)count;
+	}
+
+	internal unsafe static void SetRHLoggingStartPos(Cmd_GetRHLoggingData_Send* data, ushort startPos)
+	{
+		*(ushort*)((byte*)data + 2) = startPos;
+	}
+
+	internal unsafe static void SetRHLoggingBasePos(Cmd_GetRHLoggingData_Send* data, ushort basePos)
+	{
+		*(ushort*)data = basePos;
+	}
+
+	internal unsafe static void SetSprinklerLoggingEndTime(Cmd_GetSprinklerLoggingData_Send* data, uint endTime)
+	{
+		*(uint*)((byte*)data + 8) = endTime;
+	}
+
+	internal unsafe static ushort GetSprinklerLoggingField12(Cmd_GetSprinklerLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 12);
+	}
+
+	internal unsafe static ushort GetSprinklerLoggingField10(Cmd_GetSprinklerLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 10);
+	}
+
+	internal unsafe static ushort GetSprinklerLoggingField8(Cmd_GetSprinklerLoggingData_Recv* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static uint GetSprinklerLoggingField4(Cmd_GetSprinklerLoggingData_Recv* data)
+	{
+		return *(uint*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetSprinklerLoggingField0(Cmd_GetSprinklerLoggingData_Recv* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static void SetSprinklerLoggingCount(Cmd_GetSprinklerLoggingData_Send* data, ushort count)
+	{
+		*(ushort*)((byte*)data + 4) = count;
+	}
+
+	internal unsafe static void SetSprinklerLoggingStartPos(Cmd_GetSprinklerLoggingData_Send* data, ushort startPos)
+	{
+		*(ushort*)((byte*)data + 2) = startPos;
+	}
+
+	internal unsafe static void SetSprinklerLoggingBasePos(Cmd_GetSprinklerLoggingData_Send* data, ushort basePos)
+	{
+		*(ushort*)data = basePos;
+	}
+
+	internal unsafe static byte GetRecStateField28(Cmd_GetRecState* data)
+	{
+		return *((byte*)data + 28);
+	}
+
+	internal unsafe static uint GetRecStateField24(Cmd_GetRecState* data)
+	{
+		return *(uint*)((byte*)data + 24);
+	}
+
+	internal unsafe static uint GetRecStateField20(Cmd_GetRecState* data)
+	{
+		return *(uint*)((byte*)data + 20);
+	}
+
+	internal unsafe static ushort GetRecStateField18(Cmd_GetRecState* data)
+	{
+		return *(ushort*)((byte*)data + 18);
+	}
+
+	internal unsafe static ushort GetRecStateField16(Cmd_GetRecState* data)
+	{
+		return *(ushort*)((byte*)data + 16);
+	}
+
+	internal unsafe static uint GetRecStateField12(Cmd_GetRecState* data)
+	{
+		return *(uint*)((byte*)data + 12);
+	}
+
+	internal unsafe static ushort GetRecStateField8(Cmd_GetRecState* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static uint GetRecStateField4(Cmd_GetRecState* data)
+	{
+		return *(uint*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetRecStateField0(Cmd_GetRecState* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static int GetSprinklerInfoCount(Cmd_SetSprinklerInfo* data)
+	{
+		return *(int*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetSprinklerInfoOffset(Cmd_SetSprinklerInfo* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static void SetSprinklerInfoOffset(Cmd_SetSprinklerInfo* data, ushort offset)
+	{
+		*(ushort*)((byte*)data + 4) = offset;
+	}
+
+	internal unsafe static void SetSprinklerInfoCount(Cmd_SetSprinklerInfo* data, int infoCount)
+	{
+		*(int*)((byte*)data + 8) = infoCount;
+	}
+
+	internal unsafe static void SetCloseTime(Cmd_OpenBulb* data, uint closeTime)
+	{
+		*(uint*)data = closeTime;
+	}
+
+	internal unsafe static uint GetTimeField8(Cmd_GetTime* data)
+	{
+		return *(uint*)((byte*)data + 8);
+	}
+
+	internal unsafe static uint GetTimeField4(Cmd_GetTime* data)
+	{
+		return *(uint*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetTimeField0(Cmd_GetTime* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static void SetSmrTime(Cmd_SetTime* data, uint smrTime)
+	{
+		*(uint*)((byte*)data + 8) = smrTime;
+	}
+
+	internal unsafe static void SetDiffTime(Cmd_SetTime* data, uint diffTime)
+	{
+		*(uint*)((byte*)data + 4) = diffTime;
+	}
+
+	internal unsafe static void SetTimeValue(Cmd_SetTime* data, uint setTime)
+	{
+		*(uint*)data = setTime;
+	}
+
+	/// <summary>
+	/// The whole 640-byte block is filled with 48, the same unused marker the route bytes use. That
+	/// is two 256-byte ushort arrays at 0 and 256, and a 128-byte sbyte array at 512.
+	/// </summary>
+	internal unsafe static RSSIInfoComData* InitRssiInfo(RSSIInfoComData* data)
+	{
+		Module1.memset(data, 48, 256U);
+		Module1.memset((byte*)data + 256, 48, 256U);
+		Module1.memset((byte*)data + 512, 48, 128U);
+		return data;
+	}
+
+	internal unsafe static sbyte* GetRssiField512(RSSIInfoComData* data)
+	{
+		return (sbyte*)((byte*)data + 512);
+	}
+
+	internal unsafe static ushort* GetRssiField256(RSSIInfoComData* data)
+	{
+		return (ushort*)((byte*)data + 256);
+	}
+
+	internal unsafe static ushort* GetRssiField0(RSSIInfoComData* data)
+	{
+		return (ushort*)data;
+	}
+
+	internal unsafe static DeviceInfoComData* InitDeviceInfo(DeviceInfoComData* data)
+	{
+		*(int*)data = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(short*)((byte*)data + 6) = 0;
+		*(short*)((byte*)data + 8) = 0;
+		return data;
+	}
+
+	internal unsafe static ushort GetDeviceInfoField8(DeviceInfoComData* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetDeviceInfoField6(DeviceInfoComData* data)
+	{
+		return *(ushort*)((byte*)data + 6);
+	}
+
+	internal unsafe static ushort GetDeviceInfoField4(DeviceInfoComData* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetDeviceInfoField0(DeviceInfoComData* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static void SetRouteStatus(RegistRouteInfo* data, [MarshalAs(UnmanagedType.U1)] bool stat)
+	{
+		*(bool*)((byte*)data + 80) = stat;
+	}
+
+	internal unsafe static void SetChannelId(RegistRouteInfo* data, ushort channelID)
+	{
+		*(ushort*)((byte*)data + 8) = channelID;
+	}
+
+	internal unsafe static void SetAddrId(RegistRouteInfo* data, ushort addrID)
+	{
+		*(ushort*)((byte*)data + 6) = addrID;
+	}
+
+	internal unsafe static void SetGroupId(RegistRouteInfo* data, ushort groupID)
+	{
+		*(ushort*)((byte*)data + 4) = groupID;
+	}
+
+	internal unsafe static void SetSerialId(RegistRouteInfo* data, uint serialID)
+	{
+		*(uint*)data = serialID;
+	}
+
+	/// <summary>
+	/// Numeric fields are cleared to zero, but the 64 route bytes are filled with the value 48.
+	/// Code that reads the route back has to treat 48 as the unused marker, not zero.
+	/// </summary>
+	internal unsafe static RegistRouteInfo* InitRegistRouteInfo(RegistRouteInfo* data)
+	{
+		*(int*)data = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(short*)((byte*)data + 6) = 0;
+		*(short*)((byte*)data + 10) = 0;
+		*(short*)((byte*)data + 8) = 0;
+		*(int*)((byte*)data + 12) = 0;
+		*(sbyte*)((byte*)data + 80) = 0;
+		// This fills exactly offsets 16 through 79, the route area, and stops at the status byte
+		// at 80.
+		Module1.memset((byte*)data + 16, 48, 64U);
+		return data;
+	}
+
+	internal unsafe static ushort GetChannelId(RegistRouteInfo* data)
+	{
+		return *(ushort*)((byte*)data + 8);
+	}
+
+	internal unsafe static ushort GetAddrId(RegistRouteInfo* data)
+	{
+		return *(ushort*)((byte*)data + 6);
+	}
+
+	internal unsafe static ushort GetGroupId(RegistRouteInfo* data)
+	{
+		return *(ushort*)((byte*)data + 4);
+	}
+
+	internal unsafe static uint GetSerialId(RegistRouteInfo* data)
+	{
+		return *(uint*)data;
+	}
+
+	internal unsafe static void SetReadConfigData(Cmd_ReadConfig_Recv* data, byte* readData)
+	{
+		Module1.memcpy(data, readData, 32U);
+	}
+
+	internal unsafe static byte* GetReadConfigData(Cmd_ReadConfig_Recv* data)
+	{
+		return (byte*)data;
+	}
+
+	/// <summary>
+	/// The received frame carries 6 bytes ahead of the 32 config bytes, so copying starts at
+	/// setBuf+6. setBuf must hold at least 38 bytes, which matches GetWriteConfigSendSize.
+	/// </summary>
+	internal unsafe static void LoadReadConfig(Cmd_ReadConfig_Recv* data, byte* setBuf)
+	{
+		int num = 6;
+		Module1.memcpy(data, setBuf + num, 32U);
+	}
+
+	internal unsafe static Cmd_ReadConfig_Recv* InitReadConfigRecv(Cmd_ReadConfig_Recv* data)
+	{
+		Module1.memset(data, 48, 32U);
+		return data;
+	}
+
+	internal unsafe static byte GetReadConfigSendSize(Cmd_ReadConfig_Send* data)
+	{
+		return 10;
+	}
+
+	/// <summary>
+	/// retBuf receives the 2-byte config number and then the 2-byte count. It must hold at least 4
+	/// bytes.
+	/// </summary>
+	internal unsafe static void WriteReadConfigSend(Cmd_ReadConfig_Send* data, byte* retBuf)
+	{
+		int num = 0;
+		Module1.memcpy(retBuf + num, data, 2U);
+		num += 2;
+		Module1.memcpy(retBuf + num, (byte*)data + 2, 2U);
+	}
+
+	internal unsafe static Cmd_ReadConfig_Send* InitReadConfigSend(Cmd_ReadConfig_Send* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		return data;
+	}
+
+	internal unsafe static ushort GetWriteConfigSendSize(Cmd_WriteConfig_Send* data)
+	{
+		return 38;
+	}
+
+	internal unsafe static Cmd_WriteConfig_Send* InitWriteConfigSend(Cmd_WriteConfig_Send* data)
+	{
+		Module1.memset(data, 48, 32U);
+		return data;
+	}
+
+	internal unsafe static Cmd_ReadDataAddr_Recv* InitReadDataAddrRecv(Cmd_ReadDataAddr_Recv* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		// The 500-byte data area after the start position and count is filled with 48, not zero.
+		Module1.memset((byte*)data + 4, 48, 500U);
+		return data;
+	}
+
+	internal unsafe static ushort GetReadDataAddrSendSize(Cmd_ReadDataAddr_Send* data)
+	{
+		return 10;
+	}
+
+	internal unsafe static Cmd_ReadDataAddr_Send* InitReadDataAddrSend(Cmd_ReadDataAddr_Send* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		return data;
+	}
+
+	internal unsafe static OneLoggingData_320* InitOneLoggingData320(OneLoggingData_320* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		return data;
+	}
+
+	internal unsafe static byte GetLogging320SendSize(Cmd_GetLoggingData_320_Send* data)
+	{
+		return 12;
+	}
+
+	internal unsafe static Cmd_GetLoggingData_320_Send* InitLogging320Send(Cmd_GetLoggingData_320_Send* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(int*)((byte*)data + 8) = 0;
+		return data;
+	}
+
+	internal unsafe static Cmd_GetCurrentData_Recv* InitCurrentDataRecv(Cmd_GetCurrentData_Recv* data)
+	{
+		*(int*)data = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(short*)((byte*)data + 6) = 0;
+		*(short*)((byte*)data + 8) = 0;
+		*(short*)((byte*)data + 10) = 0;
+		*(short*)((byte*)data + 12) = 0;
+		return data;
+	}
+
+	internal unsafe static ushort GetDummySize(DummyClass* data)
+	{
+		return 10;
+	}
+
+	internal unsafe static DummyClass* InitDummy(DummyClass* data)
+	{
+		*(int*)data = 0;
+		return data;
+	}
+
+	internal unsafe static OneRHLoggingData* InitOneRHLoggingData(OneRHLoggingData* data)
+	{
+		*(sbyte*)data = 0;
+		*(sbyte*)((byte*)data + 1) = 0;
+		*(sbyte*)((byte*)data + 2) = 0;
+		*(sbyte*)((byte*)data + 3) = 0;
+		return data;
+	}
+
+	internal unsafe static byte GetRHLoggingSendSize(Cmd_GetRHLoggingData_Send* data)
+	{
+		return 12;
+	}
+
+	/// <summary>
+	/// The 6-byte buffer holds the three 2-byte fields at 0, 2 and 4. The end time at offset 8 is
+	/// not included, even though GetRHLoggingSendSize reports 12. The caller must release the
+	/// buffer with delete.
+	/// </summary>
+	internal unsafe static byte* SerializeRHLoggingSend(Cmd_GetRHLoggingData_Send* data)
+	{
+		int num = 0;
+		byte* ptr = (byte*)Module1.@new(6U);
+		Module1.memcpy(ptr, data, 2U);
+		num += 2;
+		Module1.memcpy(ptr + num, (byte*)data + 2, 2U);
+		num += 2;
+		Module1.memcpy(ptr + num, (byte*)data + 4, 2U);
+		return ptr;
+	}
+
+	internal unsafe static Cmd_GetRHLoggingData_Send* InitRHLoggingSend(Cmd_GetRHLoggingData_Send* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(int*)((byte*)data + 8) = 0;
+		return data;
+	}
+
+	internal unsafe static OneSprinklerLoggingData* InitOneSprinklerLoggingData(OneSprinklerLoggingData* data)
+	{
+		*(int*)data = 0;
+		*(short*)((byte*)data + 4) = 0;
+		return data;
+	}
+
+	internal unsafe static ushort GetSprinklerLoggingSendSize(Cmd_GetSprinklerLoggingData_Send* data)
+	{
+		return 12;
+	}
+
+	/// <summary>
+	/// This has the same layout as the humidity logging request: three ushorts in 6 bytes. The end
+	/// time at offset 8 is not included, and the caller releases the buffer with delete.
+	/// </summary>
+	internal unsafe static byte* SerializeSprinklerLoggingSend(Cmd_GetSprinklerLoggingData_Send* data)
+	{
+		int num = 0;
+		byte* ptr = (byte*)Module1.@new(6U);
+		Module1.memcpy(ptr, data, 2U);
+		num += 2;
+		Module1.memcpy(ptr + num, (byte*)data + 2, 2U);
+		num += 2;
+		Module1.memcpy(ptr + num, (byte*)data + 4, 2U);
+		return ptr;
+	}
+
+	internal unsafe static Cmd_GetSprinklerLoggingData_Send* InitSprinklerLoggingSend(Cmd_GetSprinklerLoggingData_Send* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		*(short*)((byte*)data + 4) = 0;
+		*(int*)((byte*)data + 8) = 0;
+		return data;
+	}
+
+	/// <summary>
+	/// Offsets 0 through 7 and 20 through 23 are not cleared here, though getters read them. They
+	/// stay whatever the buffer held until the device response fills them.
+	/// </summary>
+	internal unsafe static Cmd_GetRecState* InitRecState(Cmd_GetRecState* data)
+	{
+		*(short*)((byte*)data + 8) = 0;
+		*(int*)((byte*)data + 12) = 0;
+		*(short*)((byte*)data + 16) = 0;
+		*(short*)((byte*)data + 18) = 0;
+		*(int*)((byte*)data + 24) = 0;
+		*(sbyte*)((byte*)data + 28) = 0;
+		return data;
+	}
+
+	internal unsafe static ushort GetSprinklerInfoSendSize(Cmd_GetSprinklerInfo_Send* data)
+	{
+		return 10;
+	}
+
+	/// <summary>
+	/// This serializes two ushorts into 4 bytes. The caller releases the buffer with delete.
+	/// </summary>
+	internal unsafe static byte* SerializeSprinklerInfoSend(Cmd_GetSprinklerInfo_Send* data)
+	{
+		int num = 0;
+		byte* ptr = (byte*)Module1.@new(4U);
+		Module1.memcpy(ptr, data, 2U);
+		num += 2;
+		Module1.memcpy(ptr + num, (byte*)data + 2, 2U);
+		return ptr;
+	}
+
+	internal unsafe static Cmd_GetSprinklerInfo_Send* InitSprinklerInfoSend(Cmd_GetSprinklerInfo_Send* data)
+	{
+		Module1.InitOneSprinklerSendInfo((OneSprinklerSendInfo*)data);
+		return data;
+	}
+
+	internal unsafe static OneSprinklerSendInfo* InitOneSprinklerSendInfo(OneSprinklerSendInfo* data)
+	{
+		*(short*)data = 0;
+		*(short*)((byte*)data + 2) = 0;
+		return data;
+	}
+
+	/// <summary>
+	/// This adds 6 to the serialized length that SerializeSetSprinklerInfo stores. It is only valid
+	/// after that call has run with a nonzero count. For 26 payload bytes it gives 32.
+	/// </summary>
+	internal unsafe static ushort GetSetSprinklerInfoSize(Cmd_SetSprinklerInfo* data)
+	{
+		return (ushort)(*(int*)data + 6);
+	}
+
+	/// <summary>
+	/// The packet length is stored in the first int of the struct; GetSetSprinklerInfoSize reads it
+	/// from there. It is written only when the count is not zero. With a count of zero the result
+	/// is null, nothing is allocated, and the stored length keeps its old value. The caller owns
+	/// the returned buffer and must release it with delete.
+	/// </summary>
+	internal unsafe static byte* SerializeSetSprinklerInfo(Cmd_SetSprinklerInfo* data)
+	{
+		byte* result = null;
+		int num = 0;
+		int entrySize = Module1.GetOneSprinklerInfoSize((OneSprinklerInfo*)((byte*)data + 12));
+		bool flag = *(int*)((byte*)data + 8) != 0;
+		if (flag)
+		{
+			*(int*)data = *(int*)((byte*)data + 8) * entrySize + 2;
+			result = (byte*)Module1.@new((uint)(*(int*)data));
+			Module1.memcpy(result + num, (byte*)data + 4, 2U);
+			num += 2;
+			for (int i = 0; i < *(int*)((byte*)data + 8); i++)
+			{
+				// In memory each entry has a 10-byte stride, with padding after the 1-byte fields.
+				// On the wire it packs to 8 bytes: 1+2+2+1+2. The source offsets 0, 2, 4, 6 and 8
+				// follow the in-memory layout.
+				byte* entry = (byte*)data + 12 + i * 10;
+				Module1.memcpy(result + num, entry, 1U);
+				num++;
+				Module1.memcpy(result + num, entry + 2, 2U);
+				num += 2;
+				Module1.memcpy(result + num, entry + 4, 2U);
+				num += 2;
+				Module1.memcpy(result + num, entry + 6, 1U);
+				num++;
+				Module1.memcpy(result + num, entry + 8, 2U);
+				num += 2;
+			}
+		}
+		return result;
+	}
+
+	internal unsafe static int GetOneSprinklerInfoSize(OneSprinklerInfo* data)
+	{
+		return 8;
+	}
+
+	/// <summary>
+	/// Every field except the first byte starts as all-ones (-1), so a slot that was never set can
+	/// be told apart from a real zero value.
+	/// </summary>
+	internal unsafe static OneSprinklerInfo* InitOneSprinklerInfo(OneSprinklerInfo* data)
+	{
+		*(sbyte*)data = 0;
+		*(short*)((byte*)data + 2) = -1;
+		*(short*)((byte*)data + 4) = -1;
+		*(sbyte*)((byte*)data + 6) = -1;
+		*(short*)((byte*)data + 8) = -1;
+		return data;
+	}
+
+	internal unsafe static Cmd_OpenBulb* InitOpenBulb(Cmd_OpenBulb* data)
+	{
+		*(int*)data = 0;
+		return data;
+	}
+
+	/// <summary>
+	/// This writes nothing, so every field keeps the buffer's earlier contents until a response
+	/// arrives.
+	/// </summary>
+	internal unsafe static Cmd_GetTime* InitGetTime(Cmd_GetTime* data)
+	{
+		return data;
+	}
+
+	internal unsafe static ushort GetSetTimeSize(Cmd_SetTime* data)
+	{
+		return 18;
+	}
+
+	/// <summary>
+	/// The three uint fields are copied in order (set time, diff time, smr time) into 12 bytes.
+	/// GetSetTimeSize reports 18, which is these 12 plus 6. The caller releases the buffer with
+	/// delete.
+	/// </summary>
+	internal unsafe static byte* SerializeSetTime(Cmd_SetTime* data)
+	{
+		int num = 0;
+		byte* ptr = (byte*)Module1.@new(12U);
+		Module1.memcpy(ptr, data, 4U);
+		num += 4;
+		Module1.memcpy(ptr + num, (byte*)data + 4, 4U);
+		num += 4;
+		Module1.memcpy(ptr + num, (byte*)data + 8, 4U);
+		return ptr;
+	}
+
+	internal unsafe static Cmd_SetTime* InitSetTime(Cmd_SetTime* data)
+	{
+		*(int*)data = 0;
+		return data;
+	}
+}
