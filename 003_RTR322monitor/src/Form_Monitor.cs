@@ -105,7 +105,7 @@ namespace RTR322monitor
 
             DataRepository.RegistRepository.RegistRouteInfo loginfo;
 
-            loginfo = Form_First.RouteInfo.GetRouteInfo(_groupName, _remoteName);
+            loginfo = Form_First._regRep.GetRegistRoute(_groupName, _remoteName);
             if(null == loginfo) return;
             // The mutex is shared through Form_First, so only one monitor talks to the base unit
             // at a time. communicating_flag stays true only while it is held.
@@ -152,7 +152,7 @@ namespace RTR322monitor
                 wait_flag = true;
                 DataRepository.RegistRepository.RegistRouteInfo loginfo;
 
-                loginfo = Form_First.RouteInfo.GetRouteInfo(_groupName, _remoteName);
+                loginfo = Form_First._regRep.GetRegistRoute(_groupName, _remoteName);
                 if (null == loginfo)
                 {
                     return false;

@@ -78,7 +78,7 @@ namespace RTR322monitor
             {
                 foreach (string rname in Form_First.rlist)
                 {
-                    DataRepository.RegistRepository.RegistRouteInfo rt = Form_First.RouteInfo.GetRouteInfo(gname, rname);
+                    DataRepository.RegistRepository.RegistRouteInfo rt = Form_First._regRep.GetRegistRoute(gname, rname);
                     // A unit with no route is listed as failed without any try.
                     if (rt == null)
                     {

@@ -343,7 +343,7 @@ namespace RTR322monitor
             Form_First.gmutex.WaitOne();
             Form_First.communicating_flag = true;
 
-            RegistRouteInfo routeInfo = Form_First.RouteInfo.GetRouteInfo(this._groupName, this._remoteName);
+            RegistRouteInfo routeInfo = Form_First._regRep.GetRegistRoute(this._groupName, this._remoteName);
 
             // ルートが無ければ抜ける
             if (routeInfo == null)

@@ -1,5 +1,6 @@
 using System.IO;
 using RegistModel.Helper;
+using Tests;
 using Xunit;
 
 namespace RegistModel.Tests

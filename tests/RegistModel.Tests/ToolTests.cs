@@ -1,5 +1,6 @@
 using System.IO;
 using Tools322;
+using Tests;
 using Xunit;
 
 namespace RegistModel.Tests

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 
-using DataRepository;
+using DataRepository.RegistRepository;
 using TdRTR3DLL;
 
 using RegistModel;

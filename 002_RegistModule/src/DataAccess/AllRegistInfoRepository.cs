@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using DataRepository;
+using DataRepository.RegistRepository;
 using RegistModel;
 using RegistModule.Helper;
 using RegistModule.MyDragDropHelper;

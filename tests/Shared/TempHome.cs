@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace RegistModel.Tests
+namespace Tests
 {
     /// <summary>
     /// Empties the tests' Documents folder (HOME, set by tests.runsettings) before and after a test.
