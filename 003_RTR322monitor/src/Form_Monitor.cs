@@ -120,13 +120,13 @@ namespace RTR322monitor
 
                 GetData_flag = Form_First._comdll.GetDownloadData(loginfo,
                                                           StartReadRecNumber,
-                                                          out SecCountFromLastData,
-                                                          out ReadRecCount,
-                                                          out recInterval,
-                                                          out temprDataList,
-                                                          out humiDataList,
-                                                          out BlockComTime,
-                                                          out errCode);
+                                                          ref SecCountFromLastData,
+                                                          ref ReadRecCount,
+                                                          ref recInterval,
+                                                          ref temprDataList,
+                                                          ref humiDataList,
+                                                          ref BlockComTime,
+                                                          ref errCode);
                 //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
                 Thread.Sleep(300);
                 if (GetData_flag)
@@ -166,12 +166,12 @@ namespace RTR322monitor
                 {
                     dt = DateTime.Now;
                     Comstat = Form_First._comdll.GetCurrentData( loginfo,
-                                                                 out temprData,
-                                                                 out humiData,
-                                                                 out batteryRemain,
-                                                                 out logInterval,
-                                                                 out nowPosition,
-                                                                 out errCode);
+                                                                 ref temprData,
+                                                                 ref humiData,
+                                                                 ref batteryRemain,
+                                                                 ref logInterval,
+                                                                 ref nowPosition,
+                                                                 ref errCode);
                     //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
                     Thread.Sleep(300);
                     if (Comstat)
@@ -198,7 +198,7 @@ namespace RTR322monitor
 
                             while (!res && chkCount > 0)
                             {
-                                res = Form_First._comdll.GetDongleDeviceInfo(out serial, out ver, out program_ver, out boot_ver, out dongleError);
+                                res = Form_First._comdll.GetDongleDeviceInfo(ref serial, ref ver, ref program_ver, ref boot_ver, ref dongleError);
                                 if (res) break;
                                 Thread.Sleep(1000);
                                 chkCount--;

@@ -8,725 +8,188 @@ using System.Threading;
 
 internal partial class Module1
 {
-	[FixedAddressValueType]
-	internal static int uninitializedFlag;
-	[FixedAddressValueType]
-	internal static b.Progress.State domainInitState;
-	[FixedAddressValueType]
-	internal static bool defaultDomainFlag;
-	[FixedAddressValueType]
-	internal static b.Progress.State nativeInitState;
-	[FixedAddressValueType]
-	internal static int initializedFlag;
-	[FixedAddressValueType]
-	internal static b.Progress.State vtableInitState;
-	[FixedAddressValueType]
-	internal static b.Progress.State processInitState;
-	[FixedAddressValueType]
-	internal static uint __exit_list_size_app_domain;
-	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
-	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
-	[FixedAddressValueType]
-	internal static unsafe void* lockHandlePointer;
-	[FixedAddressValueType]
-	internal static int lockReferenceCount;
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* _getFiberPtrId();
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void _amsg_exit(int code);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void __security_init_cookie();
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void Sleep(uint milliseconds);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportLoadFailure(string message, Exception innerException);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportLoadFailure(string message);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportInitializationFailure();
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportNestedFailure(Exception innerException, Exception nestedException);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void RegisterUnloadEventHandler(EventHandler handler);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void _cexit();
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* _encode_pointer(void* pointer);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* _decode_pointer(void* pointer);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* _encoded_null();
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetConfig_USB(ag* request, ah* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_SetConfig_USB(af* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern bool TdWaterSp_HardwareResetDongle_USB();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_ReadDataAddr_USB(ad* request, ae* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetLoggingAllData_320_USB(ab* request, ac** response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetLoggingData_320_USB(ab* request, ac* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetCurrentData_320_USB(l* request, aa* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint TdWaterSp_GetErrorState();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetRHLoggingAllData_USB(y* request, z** response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetRHLoggingData_USB(y* request, z* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingAllData_USB(w* request, x** response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingData_USB(w* request, x* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetRecState_USB(l* request, v* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetSprinklerInfo_USB(u* request, s* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_SetSprinklerInfo_USB(s* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_CloseBulb_USB(l* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_OpenBulb_USB(r* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetTime_USB(l* request, q* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_SetTime_USB(p* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetRSSIInfo_USB(l* request, o* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_SetDeviceInfo_USB(m* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetDeviceInfo_USB(l* request, n* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_SetDongleDeviceInfo_USB(m* request, l* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool TdWaterSp_GetDongleDeviceInfo_USB(l* request, m* response);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int TdWaterSp_GetMaxSprinklerCount();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void TdWaterSp_SetMaxSprinklerCount(int count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int TdWaterSp_GetMaxHopCount();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void TdWaterSp_SetMaxHopCount(int count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memset(void* destination, int value, uint count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memcpy(void* destination, void* source, uint count);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void delete(void* pointer);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcrt", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* @new(uint size);
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasNativeDllMainReason()
-	{
-		return Module1.__native_dllmain_reason != uint.MaxValue;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsProcessAttach()
-	{
-		return Module1.__native_dllmain_reason == 1U;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsProcessDetach()
-	{
-		return Module1.__native_dllmain_reason == 0U;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasNativeVcclritReason()
-	{
-		return Module1.__native_vcclrit_reason != uint.MaxValue;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsOutsideLoaderLock()
-	{
-		// Native start-up work may run only when no DllMain reason is recorded, when a vcclrit
-		// reason exists, or when the reason is neither attach (1) nor detach (0). A reason of
-		// uint.MaxValue means none was recorded.
-		return !Module1.HasNativeDllMainReason() || Module1.HasNativeVcclritReason() || (!Module1.IsProcessAttach() && !Module1.IsProcessDetach());
-	}
-
-	/// <summary>
-	/// This is a no-op callback that only keeps a value alive. It always returns 0.
-	/// </summary>
-	internal static unsafe int KeepAliveCallback(void* cookie)
-	{
-		GC.KeepAlive(int.MaxValue);
-		return 0;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool NeedsNativeInitialization()
-	{
-		return (Module1.ce() && !Module1.bc) || (Module1.cf() && !Module1.be && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool GetPerProcessFlag()
-	{
-		return Module1.bd;
-	}
-
-	internal static void ResetInitializedFlag()
-	{
-		Module1.initializedFlag = 0;
-	}
-
-	internal static void ResetUninitializedFlag()
-	{
-		Module1.uninitializedFlag = 0;
-	}
-
-	internal static void ResetDefaultDomainFlag()
-	{
-		Module1.defaultDomainFlag = false;
-	}
-
-	internal static void ResetVtableInitState()
-	{
-		Module1.vtableInitState = b.Progress.State.None;
-	}
-
-	internal static void ResetNativeInitState()
-	{
-		Module1.nativeInitState = b.Progress.State.None;
-	}
-
-	internal static void ResetProcessInitState()
-	{
-		Module1.processInitState = b.Progress.State.None;
-	}
-
-	internal static void ResetDomainInitState()
-	{
-		Module1.domainInitState = b.Progress.State.None;
-	}
-
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* languageSupport)
-	{
-		Module1.SetMessage((f*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.ci();
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static void RegisterUnloadHandler(b.LanguageSupport* languageSupport)
-	{
-		Module1.SetMessage((f*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-		Module1.RegisterUnloadEventHandler(new EventHandler(Module1.OnDomainUnload));
-	}
-
-	internal static void RunAppExitCallback()
-	{
-		Module1._app_exit_callback();
-	}
-
-	/// <summary>
-	/// bc and be are always cleared. The C runtime is shut down with _cexit, and the startup state
-	/// rewound, only when bn shows this module started it. Skipping that check would tear down a
-	/// runtime that other code still owns.
-	/// </summary>
-	internal unsafe static int ShutdownNative(void* cookie)
-	{
-		Module1._exit_callback();
-		Module1.bc = false;
-		bool flag = Module1.bn;
-		if (flag)
-		{
-			Module1._cexit();
-			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.bn = false;
-		}
-		Module1.be = false;
-		return 0;
-	}
-
-	[PrePrepareMethod]
-	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void OnDomainUnload(object source, EventArgs arguments)
-	{
-		// The exchange on uninitializedFlag makes sure the unload work runs at most once, even if
-		// unload is raised more than once or from several threads.
-		bool flag = Module1.initializedFlag != 0 && Interlocked.Exchange(ref Module1.uninitializedFlag, 1) == 0;
-		if (flag)
-		{
-			// The exit callback runs for every domain. cz runs only when the last domain reference
-			// drops the count to zero.
-			bool flag2 = Interlocked.Decrement(ref Module1.bf) == 0;
-			Module1._app_exit_callback();
-			bool flag3 = flag2;
-			if (flag3)
-			{
-				Module1.cz();
-			}
-		}
-	}
-
-	[DebuggerStepThrough]
-	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void CleanupAfterFailure(b.LanguageSupport* languageSupport, Exception innerException)
-	{
-		try
-		{
-			bool flag = Interlocked.Decrement(ref Module1.bf) == 0;
-			Module1.RunAppExitCallback();
-			bool flag2 = flag;
-			if (flag2)
-			{
-				Module1.cz();
-			}
-		}
-		catch (Exception ex)
-		{
-			Module1.ReportNestedFailure(innerException, ex);
-		}
-		catch
-		{
-			Module1.ReportNestedFailure(innerException, null);
-		}
-	}
-
-	[DebuggerStepThrough]
-	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void Initialize(b.LanguageSupport* languageSupport)
-	{
-		// success is set inside an empty try with a finally, so the increment of bf cannot be cut
-		// off by an asynchronous abort. Cleanup then decrements only if the increment really
-		// happened.
-		bool success = false;
-		RuntimeHelpers.PrepareConstrainedRegions();
-		try
-		{
-			Module1.SetMessage((f*)languageSupport, "The C++ module failed to load.\n");
-			RuntimeHelpers.PrepareConstrainedRegions();
-			try
-			{
-			}
-			finally
-			{
-				Interlocked.Increment(ref Module1.bf);
-				success = true;
-			}
-			Module1.cw(languageSupport);
-		}
-		catch (Exception ex)
-		{
-			bool flag = success;
-			if (flag)
-			{
-				Module1.CleanupAfterFailure(languageSupport, ex);
-			}
-			// The message reported is the last one set through SetMessage, so it names the stage
-			// that failed.
-			Module1.ReportLoadFailure(Module1.GetMessage((f*)languageSupport), ex);
-		}
-		catch
-		{
-			bool flag2 = success;
-			if (flag2)
-			{
-				Module1.CleanupAfterFailure(languageSupport, null);
-			}
-			Module1.ReportLoadFailure(Module1.GetMessage((f*)languageSupport), null);
-		}
-	}
-
-	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* languageSupport)
-	{
-		Module1.AllocateMessageHandle((f*)languageSupport);
-		return languageSupport;
-	}
-
-	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* languageSupport)
-	{
-		Module1.FreeMessageHandle((f*)languageSupport);
-	}
-
-	/// <summary>
-	/// The GCHandle value is stored as 32 bits. This assumes handle values fit in an int, as on a
-	/// 32-bit process. On 64-bit, ToInt32 can overflow.
-	/// </summary>
-	[DebuggerStepThrough]
-	internal unsafe static f* AllocateMessageHandle(f* holder)
-	{
-		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
-		*(int*)holder = handle.ToInt32();
-		return holder;
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static void FreeMessageHandle(f* holder)
-	{
-		GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
-		handle.Free();
-		*(int*)holder = 0;
-	}
-
-	/// <summary>
-	/// This swaps the handle's target so the GCHandle itself is not reallocated.
-	/// AllocateMessageHandle must have run first.
-	/// </summary>
-	[DebuggerStepThrough]
-	internal unsafe static f* SetMessage(f* holder, string message)
-	{
-		GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
-		handle.Target = message;
-		return holder;
-	}
-
-	internal unsafe static string GetMessage(f* holder)
-	{
-		return (string)((GCHandle)new IntPtr(*(int*)holder)).Target;
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static ValueType GetLockHandle()
-	{
-		bool flag = Module1.lockHandlePointer != null;
-		ValueType result;
-		if (flag)
-		{
-			result = GCHandle.FromIntPtr(new IntPtr(Module1.lockHandlePointer));
-		}
-		else
-		{
-			result = null;
-		}
-		return result;
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static void SetLockObject(object value)
-	{
-		Module1.lockHandlePointer = null;
-		Module1.dl(value);
-	}
-
-	[DebuggerStepThrough]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsLockCreated()
-	{
-		return Module1.dm() != null;
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static void AddLockReference()
-	{
-		// The lock object is created lazily on the first reference, and the count starts again
-		// from zero. Calls are not synchronized, so add and release must not race.
-		bool flag = !Module1.IsLockCreated();
-		if (flag)
-		{
-			object lockObject = new object();
-			Module1.lockHandlePointer = null;
-			Module1.dl(lockObject);
-			Module1.lockReferenceCount = 0;
-		}
-		Module1.lockReferenceCount++;
-	}
-
-	[DebuggerStepThrough]
-	internal static void ReleaseLockReference()
-	{
-		// Dropping to zero releases the lock through dn. An unmatched release drives the count
-		// negative, and the lock is never freed.
-		Module1.lockReferenceCount--;
-		bool flag = Module1.lockReferenceCount == 0;
-		if (flag)
-		{
-			Module1.dn();
-		}
-	}
-
-	[DebuggerStepThrough]
-	internal static void EnterLock()
-	{
-		Monitor.Enter(Module1.dm());
-	}
-
-	[DebuggerStepThrough]
-	internal static void ExitLock()
-	{
-		Monitor.Exit(Module1.dm());
-	}
-
-	/// <summary>
-	/// This returns false and enters nothing when no lock exists. The result must decide whether
-	/// TryExitLock or ExitLock is called afterward.
-	/// </summary>
-	[DebuggerStepThrough]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TryEnterLock()
-	{
-		bool result = false;
-		bool flag = Module1.IsLockCreated();
-		if (flag)
-		{
-			Monitor.Enter(Module1.dm());
-			result = true;
-		}
-		return result;
-	}
-
-	[DebuggerStepThrough]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TryExitLock()
-	{
-		bool result = false;
-		bool flag = Module1.IsLockCreated();
-		if (flag)
-		{
-			Monitor.Exit(Module1.dm());
-			result = true;
-		}
-		return result;
-	}
-
-	[DebuggerStepThrough]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool AcquireLockReference()
-	{
-		Module1.AddLockReference();
-		return Module1.IsLockCreated();
-	}
-
-	[DebuggerStepThrough]
-	internal static void ReleaseLockReferenceAtExit()
-	{
-		Module1.lockReferenceCount--;
-		bool flag = Module1.lockReferenceCount == 0;
-		if (flag)
-		{
-			Module1.dn();
-		}
-	}
-
-	/// <summary>
-	/// 128 bytes gives 32 four-byte entries, which is why the size is set to 32. The begin and end
-	/// pointers are stored encoded and must be decoded before use. Nothing is allocated if the lock
-	/// reference failed, and 0 is returned.
-	/// </summary>
-	[DebuggerStepThrough]
-	internal unsafe static int _initatexit_m()
-	{
-		bool flag = Module1.AcquireLockReference();
-		int result = 0;
-		bool flag2 = flag;
-		if (flag2)
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.bs = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
-			Module1.bt = Module1.bs;
-			Module1.br = 32U;
-			result = 1;
-		}
-		return result;
-	}
-
-	/// <summary>
-	/// This uses the same 32-entry layout as _initatexit_m, but it always returns 1, even when the
-	/// lock reference failed and no list was allocated.
-	/// </summary>
-	[DebuggerStepThrough]
-	internal unsafe static int _initatexit_app_domain()
-	{
-		bool flag = Module1.AcquireLockReference();
-		bool flag2 = flag;
-		if (flag2)
-		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
-			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
-			Module1.__exit_list_size_app_domain = 32U;
-		}
-		return 1;
-	}
-
-	[DebuggerStepThrough]
-	internal static ModuleHandle GetThisModuleHandle()
-	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
-	}
-
-	[DebuggerStepThrough]
-	internal unsafe static delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
-	{
-		// The function pointer value is treated as a metadata token of this module and resolved to
-		// a real entry point.
-		RuntimeMethodHandle handle = Module1.GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
-		return (delegate*<void*>)handle.GetFunctionPointer().ToPointer();
-	}
-
 	/// <summary>
 	/// Each InitRoute* helper starts the shared 84-byte header and then starts the command body at
 	/// offset 84. Changing the header size means changing every one of these helpers together.

@@ -142,7 +142,7 @@ namespace RegistModule.DataAccess
 
                 // The dongle is read first so its serial can be checked for duplicates before
                 // anything is written to it.
-                if (retVal.comresult = comObj.GetDongleDeviceInfo(out serialID, out groupNumber, out addrID, out freqID, out errcode))
+                if (retVal.comresult = comObj.GetDongleDeviceInfo(ref serialID, ref groupNumber, ref addrID, ref freqID, ref errcode))
                 {
                     // This branch is taken only when the read succeeded and the serial is not
                     // registered yet, because a true comresult must differ from the check's
@@ -153,7 +153,7 @@ namespace RegistModule.DataAccess
                         // SearchNousedAddrID, which starts above 60, so the two ranges do not
                         // collide.
                         parentInfo.Data.AddrID = 1;
-                        if (retVal.comresult = comObj.SetDongleDeviceInfo(parentInfo.Data.SerialID, (ushort)parentInfo.Data.GroupID, (ushort)parentInfo.Data.AddrID, (ushort)parentInfo.Data.FreqID, out errcode))
+                        if (retVal.comresult = comObj.SetDongleDeviceInfo(parentInfo.Data.SerialID, (ushort)parentInfo.Data.GroupID, (ushort)parentInfo.Data.AddrID, (ushort)parentInfo.Data.FreqID, ref errcode))
                         {
                             // The dongle is written with the serial held in parentInfo, and the
                             // serial stored in the list is then replaced by the one read back from
@@ -203,7 +203,7 @@ namespace RegistModule.DataAccess
                     // through it.
                     DataRepository.RegistRepository.RegistRouteInfo findRemoteRoute = this._regRep.AddRegistRoute(_groupName, remoteInfo);
                     if (retVal.comresult =
-                        comObj.SetDeviceInfo(findRemoteRoute, (ushort)remoteInfo.Data.GroupID, (ushort)remoteInfo.Data.FreqID, (ushort)remoteInfo.Data.AddrID, out errcode))
+                        comObj.SetDeviceInfo(findRemoteRoute, (ushort)remoteInfo.Data.GroupID, (ushort)remoteInfo.Data.FreqID, (ushort)remoteInfo.Data.AddrID, ref errcode))
                     {
                         // The list entry and the count are added before the serial read-back so
                         // that the failure branch below can undo both.
@@ -228,7 +228,7 @@ namespace RegistModule.DataAccess
                         for (int i = 0; i < 2; i++)
                         {
                             Thread.Sleep(1000);
-                            if (retVal.comresult = comObj.GetDeviceInfo(findSensorRoute, out serialID, out groupNum, out freqNum, out addNum, out errcode))
+                            if (retVal.comresult = comObj.GetDeviceInfo(findSensorRoute, ref serialID, ref groupNum, ref freqNum, ref addNum, ref errcode))
                             {
                                 remoteInfo.Data.SerialID = serialID;
                                 break;
@@ -295,11 +295,11 @@ namespace RegistModule.DataAccess
                     ushort groupNum = 0;
                     ushort freqNum = 0;
                     ushort addNum = 0;
-                    if (retVal.comresult = comObj.GetDongleDeviceInfo(out serialID, out groupNum, out freqNum, out addNum, out errcode))
+                    if (retVal.comresult = comObj.GetDongleDeviceInfo(ref serialID, ref groupNum, ref freqNum, ref addNum, ref errcode))
                     {
                         if (retVal.comresult != CheckContainsDongleInfo(serialID))
                         {
-                            if (retVal.comresult = comObj.SetDongleDeviceInfo(createRepeaterInfo.Data.SerialID, (ushort)createRepeaterInfo.Data.GroupID, (ushort)createRepeaterInfo.Data.AddrID, (ushort)createRepeaterInfo.Data.FreqID, out errcode))
+                            if (retVal.comresult = comObj.SetDongleDeviceInfo(createRepeaterInfo.Data.SerialID, (ushort)createRepeaterInfo.Data.GroupID, (ushort)createRepeaterInfo.Data.AddrID, (ushort)createRepeaterInfo.Data.FreqID, ref errcode))
                             {
                                 repeaterInfo.Data = createRepeaterInfo.Data;
                                 // The stored serial is the one read from the dongle, not the value
@@ -455,7 +455,7 @@ namespace RegistModule.DataAccess
             {
                 // A successful radio exchange still counts as a failure when SetComTestResult
                 // rejects a hop count that does not match the route.
-                if (retSts = comObj.RemoteComTest(rmtRoute, out from, out to, out rssi, out errCode))
+                if (retSts = comObj.RemoteComTest(rmtRoute, ref from, ref to, ref rssi, ref errCode))
                 {
                     foreach (Connect_Remote crmt in this._regRep.ConnectRemoteDatas[this._groupName])
                     {

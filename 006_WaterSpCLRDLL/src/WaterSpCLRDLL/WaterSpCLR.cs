@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace WaterSpCLRDLL
 {
@@ -15,7 +16,7 @@ namespace WaterSpCLRDLL
         {
             // 64 bytes, the same as DefMAXHOP_COUNT and the managed DeviceRoute length in
             // RegistRouteInfo_CLI. A route longer than 64 hops fits none of these buffers.
-            CLRDeviceRoute = NativeNew(64u);
+            CLRDeviceRoute = (byte*)@new(64u);
             // Each new instance writes 64 back into this shared static field. Any value set on it
             // earlier, from any instance, is overwritten by the next construction.
             DefMAXHOP_COUNT = 64;
@@ -32,7 +33,7 @@ namespace WaterSpCLRDLL
             // allocation.
             if (CLRDeviceRoute != null)
             {
-                NativeDelete(CLRDeviceRoute);
+                delete(CLRDeviceRoute);
                 CLRDeviceRoute = null;
             }
         }
@@ -40,34 +41,34 @@ namespace WaterSpCLRDLL
         /// <summary>
         /// Forwards to the native side; DefMAXHOP_COUNT is not updated by this call.
         /// </summary>
-        public void MyZalbeRel_SetMyMaxHopCount(int count)
+        public void MyTdWaterSp_SetMyMaxHopCount(int count)
         {
-            ZalbeRel_SetMaxHopCount(count);
+            TdWaterSp_SetMaxHopCount(count);
         }
 
-        public int MyZalbeRel_GetMyMaxHopCount()
+        public int MyTdWaterSp_GetMyMaxHopCount()
         {
-            int result = ZalbeRel_GetMaxHopCount();
+            int result = TdWaterSp_GetMaxHopCount();
             return result;
         }
 
         /// <summary>
         /// Forwards to the native side; no managed field keeps this value.
         /// </summary>
-        public void MyZalbeRel_SetMyMaxSprinklerCount(int count)
+        public void MyTdWaterSp_SetMyMaxSprinklerCount(int count)
         {
-            ZalbeRel_SetMaxSprinklerCount(count);
+            TdWaterSp_SetMaxSprinklerCount(count);
         }
 
-        public int MyZalbeRel_GetMyMaxSprinklerCount()
+        public int MyTdWaterSp_GetMyMaxSprinklerCount()
         {
-            int result = ZalbeRel_GetMaxSprinklerCount();
+            int result = TdWaterSp_GetMaxSprinklerCount();
             return result;
         }
 
-        public int MyZalbeRel_GetErrorState()
+        public int MyTdWaterSp_GetErrorState()
         {
-            int result = ZalbeRel_GetErrorState();
+            int result = (int)TdWaterSp_GetErrorState();
             return result;
         }
 
@@ -75,9 +76,9 @@ namespace WaterSpCLRDLL
         /// The return value is marshalled as a single byte.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool MyZalbeRel_HardwareResetDongle_USB()
+        public bool MyTdWaterSp_HardwareResetDongle_USB()
         {
-            bool result = ZalbeRel_HardwareResetDongle_USB();
+            bool result = TdWaterSp_HardwareResetDongle_USB();
             return result;
         }
 
@@ -544,6 +545,12 @@ namespace WaterSpCLRDLL
             public T cmdData;
             public readonly RegistRouteInfo_CLI rRoute_CLI;
 
+            public AllComData_CLI()
+            {
+                cmdData = Activator.CreateInstance<T>();
+                rRoute_CLI = new RegistRouteInfo_CLI();
+            }
+
             private void __dtor()
             {
                 _dtor();
@@ -623,7 +630,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_SetTime != null)
                 {
-                    NativeDelete(cmd_SetTime);
+                    delete(cmd_SetTime);
                     cmd_SetTime = null;
                 }
             }
@@ -634,13 +641,13 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte* MemberToArray()
             {
-                byte* result = Cmd_SetTime_MemberToArray(cmd_SetTime);
+                byte* result = SerializeSetTime(cmd_SetTime);
                 return result;
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_SetTime_GetAllSendSize(cmd_SetTime);
+                ushort result = GetSetTimeSize(cmd_SetTime);
                 return result;
             }
 
@@ -715,7 +722,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetTime != null)
                 {
-                    NativeDelete(cmd_GetTime);
+                    delete(cmd_GetTime);
                     cmd_GetTime = null;
                 }
             }
@@ -790,7 +797,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_OpenBulb != null)
                 {
-                    NativeDelete(cmd_OpenBulb);
+                    delete(cmd_OpenBulb);
                     cmd_OpenBulb = null;
                 }
             }
@@ -847,14 +854,14 @@ namespace WaterSpCLRDLL
             {
                 if (oneSprinklerInfo != null)
                 {
-                    NativeDelete(oneSprinklerInfo);
+                    delete(oneSprinklerInfo);
                     oneSprinklerInfo = null;
                 }
             }
 
             public unsafe int getSize()
             {
-                int result = OneSprinklerInfo_getSize(oneSprinklerInfo);
+                int result = GetOneSprinklerInfoSize(oneSprinklerInfo);
                 return result;
             }
 
@@ -897,7 +904,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_SetSprinklerInfo != null)
                 {
-                    NativeDelete(cmd_SetSprinklerInfo);
+                    delete(cmd_SetSprinklerInfo);
                     cmd_SetSprinklerInfo = null;
                 }
                 if (Info != null)
@@ -924,13 +931,13 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte* MemberToArray()
             {
-                byte* result = Cmd_SetSprinklerInfo_MemberToArray(cmd_SetSprinklerInfo);
+                byte* result = SerializeSetSprinklerInfo(cmd_SetSprinklerInfo);
                 return result;
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_SetSprinklerInfo_GetAllSendSize(cmd_SetSprinklerInfo);
+                ushort result = GetSetSprinklerInfoSize(cmd_SetSprinklerInfo);
                 return result;
             }
 
@@ -993,7 +1000,7 @@ namespace WaterSpCLRDLL
             {
                 if (oneSprinklerSendInfo != null)
                 {
-                    NativeDelete(oneSprinklerSendInfo);
+                    delete(oneSprinklerSendInfo);
                     oneSprinklerSendInfo = null;
                 }
             }
@@ -1056,7 +1063,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetSprinklerInfo_Send != null)
                 {
-                    NativeDelete(cmd_GetSprinklerInfo_Send);
+                    delete(cmd_GetSprinklerInfo_Send);
                     cmd_GetSprinklerInfo_Send = null;
                 }
                 // Info is disposed before the reference is cleared, so its native memory is freed
@@ -1074,13 +1081,13 @@ namespace WaterSpCLRDLL
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = Cmd_GetSprinklerInfo_Send_MemberToArray(cmd_GetSprinklerInfo_Send);
+                byte* result = SerializeSprinklerInfoSend(cmd_GetSprinklerInfo_Send);
                 return result;
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_GetSprinklerInfo_Send_GetAllSendSize(cmd_GetSprinklerInfo_Send);
+                ushort result = GetSprinklerInfoSendSize(cmd_GetSprinklerInfo_Send);
                 return result;
             }
 
@@ -1129,7 +1136,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetRecState != null)
                 {
-                    NativeDelete(cmd_GetRecState);
+                    delete(cmd_GetRecState);
                     cmd_GetRecState = null;
                 }
             }
@@ -1272,20 +1279,20 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetSprinklerLoggingData_Send != null)
                 {
-                    NativeDelete(cmd_GetSprinklerLoggingData_Send);
+                    delete(cmd_GetSprinklerLoggingData_Send);
                     cmd_GetSprinklerLoggingData_Send = null;
                 }
             }
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = Cmd_GetSprinklerLoggingData_Send_MemberToArray(cmd_GetSprinklerLoggingData_Send);
+                byte* result = SerializeSprinklerLoggingSend(cmd_GetSprinklerLoggingData_Send);
                 return result;
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_GetSprinklerLoggingData_Send_GetAllSendSize(cmd_GetSprinklerLoggingData_Send);
+                ushort result = GetSprinklerLoggingSendSize(cmd_GetSprinklerLoggingData_Send);
                 return result;
             }
 
@@ -1370,7 +1377,7 @@ namespace WaterSpCLRDLL
             {
                 if (oneSprinklerLoggingData != null)
                 {
-                    NativeDelete(oneSprinklerLoggingData);
+                    delete(oneSprinklerLoggingData);
                     oneSprinklerLoggingData = null;
                 }
             }
@@ -1417,7 +1424,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetSprinklerLoggingData_Recv != null)
                 {
-                    NativeDelete(cmd_GetSprinklerLoggingData_Recv);
+                    delete(cmd_GetSprinklerLoggingData_Recv);
                     cmd_GetSprinklerLoggingData_Recv = null;
                 }
                 if (logData != null)
@@ -1543,14 +1550,14 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetRHLoggingData_Send != null)
                 {
-                    NativeDelete(cmd_GetRHLoggingData_Send);
+                    delete(cmd_GetRHLoggingData_Send);
                     cmd_GetRHLoggingData_Send = null;
                 }
             }
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = Cmd_GetRHLoggingData_Send_MemberToArray(cmd_GetRHLoggingData_Send);
+                byte* result = SerializeRHLoggingSend(cmd_GetRHLoggingData_Send);
                 return result;
             }
 
@@ -1560,7 +1567,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = Cmd_GetRHLoggingData_Send_GetAllSendSize(cmd_GetRHLoggingData_Send);
+                byte result = GetRHLoggingSendSize(cmd_GetRHLoggingData_Send);
                 return result;
             }
 
@@ -1691,7 +1698,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetRHLoggingData_Recv != null)
                 {
-                    NativeDelete(cmd_GetRHLoggingData_Recv);
+                    delete(cmd_GetRHLoggingData_Recv);
                     cmd_GetRHLoggingData_Recv = null;
                 }
                 if (logData != null)
@@ -1814,14 +1821,14 @@ namespace WaterSpCLRDLL
             {
                 if (dummyClass != null)
                 {
-                    NativeDelete(dummyClass);
+                    delete(dummyClass);
                     dummyClass = null;
                 }
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = DummyClass_GetAllSendSize(dummyClass);
+                ushort result = GetDummySize(dummyClass);
                 return result;
             }
 
@@ -1867,7 +1874,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_GetCurrentData_Recv != null)
                 {
-                    NativeDelete(cmd_GetCurrentData_Recv);
+                    delete(cmd_GetCurrentData_Recv);
                     cmd_GetCurrentData_Recv = null;
                 }
             }
@@ -1977,7 +1984,7 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_GetLoggingData_320_Send != null)
                 {
-                    NativeDelete(_cmd_GetLoggingData_320_Send);
+                    delete(_cmd_GetLoggingData_320_Send);
                     _cmd_GetLoggingData_320_Send = null;
                 }
             }
@@ -1987,7 +1994,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = Cmd_GetLoggingData_320_Send_GetAllSendSize(_cmd_GetLoggingData_320_Send);
+                byte result = GetLogging320SendSize(_cmd_GetLoggingData_320_Send);
                 return result;
             }
 
@@ -2109,6 +2116,15 @@ namespace WaterSpCLRDLL
             private uint LastComPathTime;
             public OneLoggingData_320_CLI[] logData;
 
+            public Cmd_GetLoggingData_320_Recv_CLI()
+            {
+                logData = new OneLoggingData_320_CLI[DefRHONEDOWNLOAD_COUNT];
+                for (int i = 0; i < logData.Length; i++)
+                {
+                    logData[i] = new OneLoggingData_320_CLI();
+                }
+            }
+
             private void __dtor()
             {
                 _dtor();
@@ -2118,7 +2134,7 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_GetLoggingData_320_Recv != null)
                 {
-                    NativeDelete(_cmd_GetLoggingData_320_Recv);
+                    delete(_cmd_GetLoggingData_320_Recv);
                     _cmd_GetLoggingData_320_Recv = null;
                 }
                 if (logData != null)
@@ -2262,14 +2278,14 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_ReadDataAddr_Send != null)
                 {
-                    NativeDelete(_cmd_ReadDataAddr_Send);
+                    delete(_cmd_ReadDataAddr_Send);
                     _cmd_ReadDataAddr_Send = null;
                 }
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_ReadDataAddr_Send_GetAllSendSize(_cmd_ReadDataAddr_Send);
+                ushort result = GetReadDataAddrSendSize(_cmd_ReadDataAddr_Send);
                 return result;
             }
 
@@ -2331,7 +2347,7 @@ namespace WaterSpCLRDLL
             {
                 if (cmd_ReadDataAddr_Recv != null)
                 {
-                    NativeDelete(cmd_ReadDataAddr_Recv);
+                    delete(cmd_ReadDataAddr_Recv);
                     cmd_ReadDataAddr_Recv = null;
                 }
                 // Only the public array reference is cleared; ReadData is left as it is.
@@ -2412,7 +2428,7 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_WriteConfig_Send != null)
                 {
-                    NativeDelete(_cmd_WriteConfig_Send);
+                    delete(_cmd_WriteConfig_Send);
                     _cmd_WriteConfig_Send = null;
                 }
                 if (_writeData != null)
@@ -2424,7 +2440,7 @@ namespace WaterSpCLRDLL
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = Cmd_WriteConfig_Send_GetAllSendSize(_cmd_WriteConfig_Send);
+                ushort result = GetWriteConfigSendSize(_cmd_WriteConfig_Send);
                 return result;
             }
 
@@ -2480,7 +2496,7 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_ReadConfig_Send != null)
                 {
-                    NativeDelete(_cmd_ReadConfig_Send);
+                    delete(_cmd_ReadConfig_Send);
                     _cmd_ReadConfig_Send = null;
                 }
             }
@@ -2491,7 +2507,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe void MemberToArray(byte* retBuf)
             {
-                Cmd_ReadConfig_Send_MemberToArray(_cmd_ReadConfig_Send, retBuf);
+                WriteReadConfigSend(_cmd_ReadConfig_Send, retBuf);
             }
 
             /// <summary>
@@ -2499,7 +2515,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = Cmd_ReadConfig_Send_GetAllSendSize(_cmd_ReadConfig_Send);
+                byte result = GetReadConfigSendSize(_cmd_ReadConfig_Send);
                 return result;
             }
 
@@ -2551,6 +2567,11 @@ namespace WaterSpCLRDLL
         {
             private unsafe Cmd_ReadConfig_Recv* _cmd_ReadConfig_Recv;
 
+            public unsafe Cmd_ReadConfig_Recv_CLI()
+            {
+                _cmd_ReadConfig_Recv = InitReadConfigRecv((Cmd_ReadConfig_Recv*)@new(32u));
+            }
+
             private void __dtor()
             {
                 _dtor();
@@ -2560,7 +2581,7 @@ namespace WaterSpCLRDLL
             {
                 if (_cmd_ReadConfig_Recv != null)
                 {
-                    NativeDelete(_cmd_ReadConfig_Recv);
+                    delete(_cmd_ReadConfig_Recv);
                     _cmd_ReadConfig_Recv = null;
                 }
             }
@@ -2571,7 +2592,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe void ArrayToMember(byte* setBuf)
             {
-                Cmd_ReadConfig_Recv_ArrayToMember(_cmd_ReadConfig_Recv, setBuf);
+                LoadReadConfig(_cmd_ReadConfig_Recv, setBuf);
             }
 
             /// <summary>
@@ -2581,7 +2602,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe void GetReadData(byte[] readData)
             {
-                byte* retBuf = Cmd_ReadConfig_Recv_GetReadData(_cmd_ReadConfig_Recv);
+                byte* retBuf = GetReadConfigData(_cmd_ReadConfig_Recv);
                 for (int i = 0; i < 32; i++)
                 {
                     readData[i] = retBuf[i];
@@ -2593,7 +2614,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe void SetReadData(byte* readData)
             {
-                Cmd_ReadConfig_Recv_SetReadData(_cmd_ReadConfig_Recv, readData);
+                SetReadConfigData(_cmd_ReadConfig_Recv, readData);
             }
 
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -1,0 +1,212 @@
+using System;
+using static Module1;
+
+namespace WaterSpCLRDLL
+{
+    /// <summary>
+    /// The USB commands that BeldeRex sends: each builds the native request (route header + body)
+    /// from the send frame, calls the library, copies the response body into the receive frame
+    /// and frees both buffers.
+    /// </summary>
+    public partial class WaterSpCLR
+    {
+        public unsafe bool MyTdWaterSp_GetDongleDeviceInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<RegistRouteInfo_CLI> recv)
+        {
+            l* request = InitRouteDummy((l*)@new(88u));
+            m* response = InitRouteRegistInfo((m*)@new(168u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            bool result = TdWaterSp_GetDongleDeviceInfo_USB(request, response);
+            if (result)
+            {
+                RegistRouteInfo* body = (RegistRouteInfo*)((byte*)response + 84);
+                recv.cmdData.SetSerialID(GetSerialId(body));
+                recv.cmdData.SetGroupID(GetGroupId(body));
+                recv.cmdData.SetAddrID(GetAddrId(body));
+                recv.cmdData.SetChannelID(GetChannelId(body));
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_SetDongleDeviceInfo_USB(AllComData_CLI<RegistRouteInfo_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
+        {
+            m* request = InitRouteRegistInfo((m*)@new(168u));
+            l* response = InitRouteDummy((l*)@new(88u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            SetIds((RegistRouteInfo*)((byte*)request + 84), send.cmdData);
+            bool result = TdWaterSp_SetDongleDeviceInfo_USB(request, response);
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_GetDeviceInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<DeviceInfoComData_CLI> recv)
+        {
+            l* request = InitRouteDummy((l*)@new(88u));
+            n* response = InitRouteDeviceInfo((n*)@new(96u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            bool result = TdWaterSp_GetDeviceInfo_USB(request, response);
+            if (result)
+            {
+                DeviceInfoComData* body = (DeviceInfoComData*)((byte*)response + 84);
+                recv.cmdData.SetSerialID(GetDeviceInfoField0(body));
+                recv.cmdData.SetGroupID(GetDeviceInfoField4(body));
+                recv.cmdData.SetAddrID(GetDeviceInfoField6(body));
+                recv.cmdData.SetChannelID(GetDeviceInfoField8(body));
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_SetDeviceInfo_USB(AllComData_CLI<RegistRouteInfo_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
+        {
+            m* request = InitRouteRegistInfo((m*)@new(168u));
+            l* response = InitRouteDummy((l*)@new(88u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            SetIds((RegistRouteInfo*)((byte*)request + 84), send.cmdData);
+            bool result = TdWaterSp_SetDeviceInfo_USB(request, response);
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_GetRSSIInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<RSSIInfoComData_CLI> recv)
+        {
+            l* request = InitRouteDummy((l*)@new(88u));
+            o* response = InitRouteRssiInfo((o*)@new(724u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            bool result = TdWaterSp_GetRSSIInfo_USB(request, response);
+            if (result)
+            {
+                RSSIInfoComData* body = (RSSIInfoComData*)((byte*)response + 84);
+                recv.cmdData.SetFrom(GetRssiField0(body));
+                recv.cmdData.SetTo(GetRssiField256(body));
+                recv.cmdData.SetRssi(GetRssiField512(body));
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_GetCurrentData_320_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<Cmd_GetCurrentData_Recv_CLI> recv)
+        {
+            l* request = InitRouteDummy((l*)@new(88u));
+            aa* response = InitRouteCurrentData((aa*)@new(100u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            bool result = TdWaterSp_GetCurrentData_320_USB(request, response);
+            if (result)
+            {
+                Cmd_GetCurrentData_Recv* body = (Cmd_GetCurrentData_Recv*)((byte*)response + 84);
+                recv.cmdData.SetPathTimeFromLastData(GetCurrentDataField0(body));
+                recv.cmdData.SetCurrentTempr(GetCurrentDataField4(body));
+                recv.cmdData.SetCurrentHumi(GetCurrentDataField6(body));
+                recv.cmdData.SetBatteryRemain(GetCurrentDataField8(body));
+                recv.cmdData.SetLastRecTempr(GetCurrentDataField10(body));
+                recv.cmdData.SetLastRecHumi(GetCurrentDataField12(body));
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        /// <summary>
+        /// One response packet per element of recv; each holds up to 120 records (temperature and
+        /// humidity, 16 bits each, from offset 20 of the body).
+        /// </summary>
+        public unsafe bool MyTdWaterSp_GetLoggingAllData_320_USB(AllComData_CLI<Cmd_GetLoggingData_320_Send_CLI> send, AllComData_CLI<Cmd_GetLoggingData_320_Recv_CLI>[] recv)
+        {
+            ab* request = InitRouteLogging320Send((ab*)@new(96u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            Cmd_GetLoggingData_320_Send* sendBody = (Cmd_GetLoggingData_320_Send*)((byte*)request + 84);
+            SetLogging320BasePos(sendBody, send.cmdData.GetBasePos());
+            SetLogging320StartPos(sendBody, send.cmdData.GetStartPos());
+            SetLogging320Count(sendBody, send.cmdData.GetCount());
+            ac** response = (ac**)@new((uint)(IntPtr.Size * recv.Length));
+            for (int j = 0; j < recv.Length; j++)
+            {
+                response[j] = InitRouteLogging320Recv((ac*)@new(584u));
+            }
+            bool result = TdWaterSp_GetLoggingAllData_320_USB(request, response);
+            for (int j = 0; j < recv.Length; j++)
+            {
+                Cmd_GetLoggingData_320_Recv* body = (Cmd_GetLoggingData_320_Recv*)((byte*)response[j] + 84);
+                if (result)
+                {
+                    Cmd_GetLoggingData_320_Recv_CLI packet = recv[j].cmdData;
+                    packet.SetLastFromPathTime(GetLogging320Field0(body));
+                    packet.SetLastRecNumber(GetLogging320Field4(body));
+                    packet.SetRecInterval(GetLogging320Field6(body));
+                    packet.SetBasePos(GetLogging320Field8(body));
+                    packet.SetStartPos(GetLogging320Field10(body));
+                    packet.SetCount(GetLogging320Field12(body));
+                    packet.SetLastComPathTime(GetLogging320Field16(body));
+                    for (int i = 0; i < packet.logData.Length; i++)
+                    {
+                        ushort* record = (ushort*)((byte*)body + 20 + i * 4);
+                        packet.SetlogData(i, record[0], record[1]);
+                    }
+                }
+                delete(response[j]);
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_SetConfig_USB(AllComData_CLI<Cmd_WriteConfig_Send_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
+        {
+            af* request = InitRouteWriteConfig((af*)@new(116u));
+            l* response = InitRouteDummy((l*)@new(88u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            fixed (byte* config = send.cmdData.GetConfigData())
+            {
+                SetWriteConfigData((Cmd_WriteConfig_Send*)((byte*)request + 84), config);
+            }
+            bool result = TdWaterSp_SetConfig_USB(request, response);
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        public unsafe bool MyTdWaterSp_GetConfig_USB(AllComData_CLI<Cmd_ReadConfig_Send_CLI> send, AllComData_CLI<Cmd_ReadConfig_Recv_CLI> recv)
+        {
+            ag* request = InitRouteReadConfigSend((ag*)@new(88u));
+            ah* response = InitRouteReadConfigRecv((ah*)@new(116u));
+            SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
+            Cmd_ReadConfig_Send* sendBody = (Cmd_ReadConfig_Send*)((byte*)request + 84);
+            SetReadConfigNo(sendBody, send.cmdData.GetConfigNo());
+            SetReadConfigCount(sendBody, send.cmdData.GetCount());
+            bool result = TdWaterSp_GetConfig_USB(request, response);
+            if (result)
+            {
+                recv.cmdData.SetReadData(GetReadConfigData((Cmd_ReadConfig_Recv*)((byte*)response + 84)));
+            }
+            delete(request);
+            delete(response);
+            return result;
+        }
+
+        /// <summary>
+        /// Writes the send frame's route into the request header, through this object's route buffer.
+        /// </summary>
+        private unsafe void SetSendRoute(RegistRouteInfo* header, RegistRouteInfo_CLI route)
+        {
+            byte[] deviceRoute = route.GetDeviceRoute();
+            for (int i = 0; i < route.GetHopLength(); i++)
+            {
+                CLRDeviceRoute[i] = deviceRoute[i];
+            }
+            SetRoute(header, route.GetGroupID(), route.GetChannelID(), route.GetHopLength(), CLRDeviceRoute);
+        }
+
+        private static unsafe void SetIds(RegistRouteInfo* body, RegistRouteInfo_CLI ids)
+        {
+            SetSerialId(body, ids.GetSerialID());
+            SetGroupId(body, ids.GetGroupID());
+            SetAddrId(body, ids.GetAddrID());
+            SetChannelId(body, ids.GetChannelID());
+        }
+    }
+}
