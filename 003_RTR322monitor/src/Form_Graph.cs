@@ -375,7 +375,7 @@ namespace RTR322monitor
                 // converted to local time.
                 Array.Copy(buf, bSta2 + 34 + 23, bYear, 0, 4);
                 uint sr4Data = BitConverter.ToUInt32(bYear, 0);
-                StartDT = CommonUty.CommonUtyClass.ChgTimeSRToDateTime(sr4Data);
+                StartDT = ChgTimeSRToDateTime(sr4Data);
 
                 // The reading count is stored as five ASCII digits at offset 343. Convert.ToInt32
                 // throws if these bytes are not numeric, and a count larger than the file supports
