@@ -155,6 +155,7 @@ namespace RTR322monitor
                 loginfo = Form_First._regRep.GetRegistRoute(_groupName, _remoteName);
                 if (null == loginfo)
                 {
+                    wait_flag = false;
                     return false;
                 }
 
@@ -628,11 +629,11 @@ namespace RTR322monitor
                         {
                             if (Form_First.tempUnit)
                             {
-                                ntext = ntext + "\r" + _remoteName.Substring(0, 10) + ": " + temprData.ToString("#0.0") + "ºC " + humiData + "%";
+                                ((Form_First)this.Owner).notifyIcon1.Text += "\r" + _remoteName.Substring(0, 10) + ": " + temprData.ToString("#0.0") + "ºC " + humiData + "%";
                             }
                             else
                             {
-                                ntext = ntext + "\r" + _remoteName.Substring(0, 10) + ": " + temprData.ToString("#0.0") + "ºF " + humiData + "%";
+                                ((Form_First)this.Owner).notifyIcon1.Text += "\r" + _remoteName.Substring(0, 10) + ": " + temprData.ToString("#0.0") + "ºF " + humiData + "%";
                             }
                         }
                         catch (ArgumentException) { }
@@ -744,6 +745,8 @@ namespace RTR322monitor
                         label2.Text = "Temp:" + temprData_w.ToString("#0.0") + "ºF";
                     }
                 }
+                else if (GetData_flag)
+                    chart1.Series["temp"].Points.AddXY(dt.ToString("H:mm"), Double.NaN);
                 // Humidのグラフ描画
                 if (res == 0 || res == 1)
                 {
@@ -752,6 +755,8 @@ namespace RTR322monitor
                     chart1.Series["humid"].Points[cNum].ToolTip = dt.ToString("H:mm") + "\r" + humiData_w + "%";
                     label3.Text = "Humid:" + humiData_w + "%";
                 }
+                else if (GetData_flag)
+                    chart1.Series["humid"].Points.AddXY(dt.ToString("H:mm"), Double.NaN);
                 // グラフ描画データの更新（range領域はずらして書く）
                 chart1.ResetAutoValues();
 
@@ -778,11 +783,11 @@ namespace RTR322monitor
                         {
                             if (Form_First.tempUnit)
                             {
-                                ntext = ntext + "\r" + _remoteName.Substring(0, 10) + ": " + temprData_w.ToString("#0.0") + "ºC " + humiData_w + "%";
+                                ((Form_First)this.Owner).notifyIcon1.Text += "\r" + _remoteName.Substring(0, 10) + ": " + temprData_w.ToString("#0.0") + "ºC " + humiData_w + "%";
                             }
                             else
                             {
-                                ntext = ntext + "\r" + _remoteName.Substring(0, 10) + ": " + temprData_w.ToString("#0.0") + "ºF " + humiData_w + "%";
+                                ((Form_First)this.Owner).notifyIcon1.Text += "\r" + _remoteName.Substring(0, 10) + ": " + temprData_w.ToString("#0.0") + "ºF " + humiData_w + "%";
                             }
                         }
                         catch (ArgumentException) { }

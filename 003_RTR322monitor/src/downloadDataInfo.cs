@@ -194,7 +194,7 @@ namespace RTR322monitor
                     string s = this._remoteName + ":";
                     if (Properties.Settings.Default.com_info[i].StartsWith(s))
                     {
-                        Properties.Settings.Default.com_info.RemoveAt(i);//重複防止
+                        Properties.Settings.Default.com_info.RemoveAt(i--);//重複防止
                     }
                 }
                 
