@@ -170,7 +170,7 @@ namespace RTR322monitor
             Define def = new Define();
             Directory.CreateDirectory(def._dataPath);
             foreach (string dir in Directory.GetDirectories(def._dataPath))
-                f_open.combo_rName.Items.Add(dir.Remove(0, def._dataPath.Length));
+                f_open.combo_rName.Items.Add(Path.GetFileName(dir));
             if (f_open.combo_rName.Items.Count > 0)
                 f_open.combo_rName.SelectedIndex = 0;
             fm_open = f_open;

@@ -78,6 +78,7 @@ namespace RTR322monitor
             DateTime StartDT = new DateTime();
             int DtCnt = 0;
             TRXDataToBuf(fullFileName, opFlag, ref DtCnt, ref StartDT);
+            xP = f; yP = g; yP2 = h;
 
             for (int i = 0; i < DtCnt; i++)
             {
@@ -205,6 +206,7 @@ namespace RTR322monitor
             List<double> td_yP = yP;
             List<double> td_yP2 = yP2;
             TRXDataToBuf(fullFileName, opFlag, ref DtCnt, ref StartDT);
+            xP = f; yP = g; yP2 = h;
 
             for (int i = 0; i < DtCnt; i++)
             {
@@ -232,13 +234,13 @@ namespace RTR322monitor
 
             }
 
-            bool flag = false;
             // Merges the newly read points into the earlier set by time. A timestamp equal to one
             // already present is skipped, so an overlapping file adds no duplicate points.
             // Inserting shifts later elements, which is why j is bumped after an insert.
             for (int i = 0; i < xP.Count(); i++)
             {
-                for (int j = i; j < td_xP.Count(); j++)
+                bool flag = false;
+                for (int j = 0; j < td_xP.Count(); j++)
                 {
                     if (xP[i] < td_xP[j])
                     {
@@ -265,8 +267,7 @@ namespace RTR322monitor
                         break;
                 }
 
-                // flag is never reset inside the loop, so this tail append only runs while no
-                // point has been placed yet.
+                // A point that was not placed is appended only when it lies past the end.
                 if (flag == false)
                 {
                     if (i >= td_xP.Count())
@@ -411,12 +412,11 @@ namespace RTR322monitor
                     double[] da2 = new double[DtCnt];
 
                     int i2 = 0;
-                    // These static lists are replaced on every call, so whatever a form held in
-                    // xP, yP and yP2 before the call is discarded unless it kept its own
-                    // reference.
-                    xP = new List<DateTime>();
-                    yP = new List<double>();
-                    yP2 = new List<double>();
+                    // New lists on every call; the form that reads the file takes them as its xP,
+                    // yP and yP2.
+                    f = new List<DateTime>();
+                    g = new List<double>();
+                    h = new List<double>();
 
                     foreach (ushort dt in dp1)
                     {
@@ -425,11 +425,11 @@ namespace RTR322monitor
                         else
                             da1[i2] = DownLoadDataInfo.RetTemprDataF(dt);
                         
-                        yP.Add(ToHalfAdjust(da1[i2],1));                        
+                        g.Add(ToHalfAdjust(da1[i2],1));                        
                         // Each reading is assumed to be exactly 10 minutes after the previous one;
                         // timestamps are derived, not read from the file. For example, reading 6
                         // is StartDT plus 60 minutes.
-                        xP.Add(StartDT.AddMinutes(10 * i2));
+                        f.Add(StartDT.AddMinutes(10 * i2));
                             
                         i2++;
 
@@ -439,7 +439,7 @@ namespace RTR322monitor
                     foreach (ushort dt in dp2)
                     {
                         da2[i2] = DownLoadDataInfo.RethumidData(dt);
-                        yP2.Add(ToHalfAdjust(da2[i2],1));
+                        h.Add(ToHalfAdjust(da2[i2],1));
                         i2++;
                     }
                 }
@@ -447,45 +447,47 @@ namespace RTR322monitor
         }
 
         /// <summary>
-        /// xP, yP and yP2 are static and shared by every Form_Graph instance. Loading a file in one
-        /// form replaces them for all forms, which matters to the CSV save, since it writes
-        /// whatever they currently hold.
+        /// xP, yP and yP2 are this form's data: the file it loaded, with any merged file. The CSV
+        /// save writes them.
         /// </summary>
-        public static List<DateTime> xP
+        public List<DateTime> xP
         {
             set
             {
-                f = value;
+                _xP = value;
             }
             get
             {
-                return f;
+                return _xP;
             }
         }
 
-        public static List<double> yP
+        public List<double> yP
         {
             set
             {
-                g = value;
+                _yP = value;
             }
             get
             {
-                return g;
+                return _yP;
             }
         }
 
-        public static List<double> yP2
+        public List<double> yP2
         {
             set
             {
-                h = value;
+                _yP2 = value;
             }
             get
             {
-                return h;
+                return _yP2;
             }
         }
+
+        private List<DateTime> _xP = new List<DateTime>();
+        private List<double> _yP = new List<double>(), _yP2 = new List<double>();
         //数字と小数を指定して指定小数点桁で四捨五入する
         public static double ToHalfAdjust(double dValue, int iDigits)
         {
@@ -497,6 +499,7 @@ namespace RTR322monitor
                                         System.Math.Ceiling((dValue * dCoef) - 0.5) / dCoef;
         }
 
+        // The lists TRXDataToBuf read last.
         static List<DateTime> f;
         static List<double> g, h;
 
@@ -785,7 +788,7 @@ namespace RTR322monitor
                 || chart1.Size.Width + chart1.ChartAreas[0].InnerPlotPosition.X < e.Location.X
                 || chart1.Size.Height  + chart1.ChartAreas[0].InnerPlotPosition.Y < e.Location.Y) return;
 
-            CurX.Visible = false;
+            CurX.Visible = true;
 
             ms_flag = true;
             CurX.Location = e.Location;
