@@ -7,13 +7,15 @@ using RegistModel;
 using RegistModule.DataAccess;
 using RegistModule.Helper;
 using RegistModule.Debug;
+using RegistModule.View;
+using RegistModule.ViewModel;
 
 namespace RegistModule
 {
     /// <summary>
     /// MainWindow.xaml の相互作用ロジック
     /// </summary>
-    public partial class MainWindow: Window
+    public partial class MainWindow: Window, IView
     {
         /// <summary>
         /// Window
@@ -30,6 +32,34 @@ namespace RegistModule
             this.Title = MyCommonUty.ReadResx("DefRegistRemote");
             //Icon
             this.Icon = MyCommonUty.GetMainIcon();
+
+            // The base unit and the first group are registered, when missing, before the tabs are
+            // built from the groups.
+            AllGroupRegistInfoRepository allginfo = AllGroupRegistInfoRepository.GetInstance();
+            allginfo.CreateParentInfo(true);
+            RegistTabListViewModel registTabListVM = allginfo.InitRegistTabListViewModel();
+            registTabListVM.View = this;
+            registTabs.DataContext = registTabListVM;
+            detailTabs.DataContext = allginfo.InitDetailTabListViewModel();
+        }
+
+        public void Refresh()
+        {
+            registTabs.Items.Refresh();
+        }
+
+        private void RenameGroup_Click(object sender, RoutedEventArgs e)
+        {
+            RegistTabViewModel registTab = (RegistTabViewModel)((FrameworkElement)sender).DataContext;
+            ChangeGroupNameViewModel changeGroupNameVM =
+                AllGroupRegistInfoRepository.GetInstance().GetSelectChangeGroupNameViewModel(registTab.regMdl.groupData.GroupName);
+            if (changeGroupNameVM != null)
+                new ChangeGroupName(changeGroupNameVM) { Owner = this }.ShowDialog();
+        }
+
+        private void Exit_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
         }
 
        /// <summary>

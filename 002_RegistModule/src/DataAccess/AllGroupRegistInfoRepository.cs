@@ -652,8 +652,8 @@ namespace RegistModule.DataAccess
         //同じ周波数IDのグループ数をそれぞれ調べて少ないものを返す
         private int SearchLowestUsedFreqID()
         {
-            // When int.MaxValue comes back, the usage count of each frequency is meant to decide
-            // the least-used one.
+            // When int.MaxValue comes back, the usage count of each frequency decides the
+            // least-used one.
             int freq_id = SearchNousedFreqID();
 
             if (freq_id == int.MaxValue)
@@ -664,22 +664,25 @@ namespace RegistModule.DataAccess
                 foreach(var f in flist)
                 {
                     int fr = (int)f;
+                    freqlist[fr] = 0;
                     foreach(var gr in this._regRep.GroupDatas)
                     {
-                        if(freq_id == gr.FreqID)
+                        if(fr == gr.FreqID)
                         {
-                            freqlist[freq_id]++;
+                            freqlist[fr]++;
                         }
                     }
                 }
 
                 int freq = int.MaxValue;
+                int lowestCount = int.MaxValue;
 
                 foreach(var fl in freqlist)
                 {
-                    if(fl.Value < freq)
+                    if(fl.Value < lowestCount)
                     {
-                        freq = fl.Value;
+                        lowestCount = fl.Value;
+                        freq = fl.Key;
                     }
                 }
 

@@ -377,8 +377,8 @@ namespace RegistModule.DataAccess
             }
             {
                 bool findCRmtRegName = false;
-                // The route tree is scanned whether or not a device was found. A repeater entry
-                // also takes the new name as its Parent.
+                // The route tree is scanned whether or not a device was found. The renamed hop
+                // keeps its route's name as its Parent.
                 foreach (Connect_Remote crmt in this._regRep.ConnectRemoteDatas[this._groupName])
                 {
                     if (crmt.Name == regName_before)
@@ -390,7 +390,7 @@ namespace RegistModule.DataAccess
                     {
                         if (crpt.Name == regName_before)
                         {
-                            crpt.Parent = regName_after;
+                            crpt.Parent = crmt.Name;
                             crpt.Name = regName_after;
                             findCRmtRegName = true;
                             break;

@@ -100,10 +100,12 @@ namespace RegistModule.View
 
                     // Read again for each group; with no current item this cast fails.
                     string entryValue = ((RegistRemoteViewModel)detailList1.Items.CurrentItem).Name;
-                    // Connection routes are deleted before the remote itself, and the delete event
+                    // Connection routes are deleted before the remote or repeater itself, and the delete event
                     // is raised last, after the data is gone.
                     allInfo.DeleteAllConnectRemoteInfo(entryValue);
                     allInfo.DeleteRemoteInfo(entryValue);
+                    allInfo.DeleteAllConnectRepeaterInfo(entryValue);
+                    allInfo.DeleteRepeaterInfo(entryValue);
                     allInfo.DetailInfoDeletedEvent(entryValue);
                 }
             }

@@ -68,7 +68,7 @@ namespace RegistModule.View
         private void OnDelete(object sender, RoutedEventArgs e)
         {
             // After confirmation, the current device is deleted by name from every group. This
-            // covers its connections, the remote entry, and the detail-deleted notification.
+            // covers its connections, the remote or repeater entry, and the detail-deleted notification.
             if (MessageBoxResult.Yes == MessageBox.Show(
                     Messages.AllDeleteInSystem_Confirm, 
                     Messages.Delete_RemoteOrRepeater,
@@ -87,6 +87,8 @@ namespace RegistModule.View
                     string deviceName = ((RegistRemoteViewModel)this.remoteListView.Items.CurrentItem).Name;
                     airp.DeleteAllConnectRemoteInfo(deviceName);
                     airp.DeleteRemoteInfo(deviceName);
+                    airp.DeleteAllConnectRepeaterInfo(deviceName);
+                    airp.DeleteRepeaterInfo(deviceName);
                     airp.DetailInfoDeletedEvent(deviceName);
                 }
             }

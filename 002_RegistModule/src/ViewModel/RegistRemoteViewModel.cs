@@ -1,0 +1,84 @@
+using System.Collections.ObjectModel;
+using RegistModel;
+using RegistModule.DataAccess;
+using RegistModule.View;
+
+namespace RegistModule.ViewModel
+{
+    /// <summary>
+    /// One registered remote or repeater in the lists.
+    /// </summary>
+    public class RegistRemoteViewModel : RemoteBaseViewModel
+    {
+        public RegistRemoteViewModel(RemoteData remoteInfo, AllRegistInfoRepository allinfo)
+            : base(remoteInfo, allinfo)
+        {
+        }
+
+        /// <summary>
+        /// Renames the unit in the group's data and routes, when the new name is valid.
+        /// </summary>
+        public void Rename(string newName)
+        {
+            if (newName == Name || new RemoteData { Name = newName }.ValidateName() != null)
+                return;
+            _allinfo.ChangeRegistName(Name, newName);
+            OnPropertyChanged("Name");
+        }
+    }
+
+    /// <summary>
+    /// A group's remotes and repeaters.
+    /// </summary>
+    public class RemoteInfoListViewModel
+    {
+        public RemoteInfoListViewModel(RemoteData remoteData, AllRegistInfoRepository allinfo)
+        {
+            AllRemoteInfos = new ObservableCollection<RegistRemoteViewModel>();
+            foreach (RemoteData remote in allinfo.GetRemoteInfos())
+                AllRemoteInfos.Add(new RegistRemoteViewModel(remote, allinfo));
+            AllRepeaterInfos = new ObservableCollection<RegistRemoteViewModel>();
+            foreach (RepeaterData repeater in allinfo.GetRepeaterInfos())
+                AllRepeaterInfos.Add(new RegistRemoteViewModel(repeater, allinfo));
+        }
+
+        public ObservableCollection<RegistRemoteViewModel> AllRemoteInfos { get; private set; }
+
+        public ObservableCollection<RegistRemoteViewModel> AllRepeaterInfos { get; private set; }
+    }
+
+    /// <summary>
+    /// A group's remotes and repeaters in the detail tab.
+    /// </summary>
+    public class DetailListViewModel
+    {
+        public DetailListViewModel(ObservableCollection<RegistRemoteViewModel> detailInfos)
+        {
+            DetailInfos = detailInfos;
+        }
+
+        public ObservableCollection<RegistRemoteViewModel> DetailInfos { get; private set; }
+
+        public IView View { get; set; }
+
+        public void DetailList_Refresh()
+        {
+            if (View != null) View.Refresh();
+        }
+    }
+
+    /// <summary>
+    /// The registered base units.
+    /// </summary>
+    public class ParentInfoListViewModel
+    {
+        public ParentInfoListViewModel(AllGroupRegistInfoRepository allginfo)
+        {
+            ParentInfos = new ObservableCollection<ParentData>(allginfo.ParentDataList);
+            allginfo.ParentInfoAdded += (sender, e) => ParentInfos.Add(e.NewParentInfo);
+            allginfo.ParentInfoDeleted += (sender, e) => ParentInfos.Clear();
+        }
+
+        public ObservableCollection<ParentData> ParentInfos { get; private set; }
+    }
+}
