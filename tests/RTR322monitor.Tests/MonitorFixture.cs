@@ -21,9 +21,9 @@ namespace Tests
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xmldata~system");
             foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
             {
-                string target = Home.DataDir + file.Substring(source.Length).Replace('/', '\\');
-                Directory.CreateDirectory(Path.GetDirectoryName(target.Replace('\\', '/')));
-                File.Copy(file, target.Replace('\\', '/'));
+                string target = Home.DataDir.Replace('\\', '/') + file.Substring(source.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
             }
         }
 

@@ -10,7 +10,7 @@ namespace Tests
     {
         public TempHome()
         {
-            Dispose();
+            Clear();
         }
 
         public string Path => Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -18,6 +18,11 @@ namespace Tests
         public string DataDir => Path + "\\FenteVia Corp\\RTR300\\RTR322\\xmldata~system";
 
         public void Dispose()
+        {
+            Clear();
+        }
+
+        private void Clear()
         {
             if (!Path.Contains("rtr322-tests")) throw new InvalidOperationException("HOME is not the tests' folder: " + Path);
             Directory.CreateDirectory(Path);
