@@ -23,8 +23,9 @@ namespace RegistModule
         private void Regist_Click(object sender, RoutedEventArgs e)
         {
             RemoteData newData = new RemoteData { Name = nameBox.Text };
-            errorText.Text = newData.ValidateName();
-            if (errorText.Text != null)
+            string error = newData.ValidateName();
+            errorText.Text = error;
+            if (error != null)
                 return;
             ComStateDlg comStateDlg = new ComStateDlg(AllGroupRegistInfoRepository.GetInstance().GetAllRegistInfoRepository(_groupID), newData,
                                                       new ComKind { comKindFlag = ComKind.ComKindFlag.RegistRemoteFunc });

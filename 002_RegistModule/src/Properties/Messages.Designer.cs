@@ -2,7 +2,7 @@ namespace RegistModule.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Messages
+    public class Messages
     {
         private static global::System.Resources.ResourceManager resourceMan;
 
@@ -118,7 +118,7 @@ namespace RegistModule.Properties
             get { return ResourceManager.GetString("Delete_Parent_Confirm", resourceCulture); }
         }
 
-        internal static string Delete_RemoteOrRepeater
+        public static string Delete_RemoteOrRepeater
         {
             get { return ResourceManager.GetString("Delete_RemoteOrRepeater", resourceCulture); }
         }

@@ -28,10 +28,11 @@ namespace RegistModule.View
         {
             ChangeGroupNameViewModel changeGroupNameVM = (ChangeGroupNameViewModel)DataContext;
             GroupData renamed = new GroupData { GroupName = newName.Text };
-            errorText.Text = renamed.ValidateName();
-            if (errorText.Text == null && changeGroupNameVM.Groups.Any(g => g.GroupName == newName.Text && g != changeGroupNameVM.SelectedGroup))
-                errorText.Text = Properties.Messages.Set_Same_GroupName;
-            if (errorText.Text != null)
+            string error = renamed.ValidateName();
+            if (error == null && changeGroupNameVM.Groups.Any(g => g.GroupName == newName.Text && g.GroupID != changeGroupNameVM.SelectedGroup.GroupID))
+                error = Properties.Messages.Set_Same_GroupName;
+            errorText.Text = error;
+            if (error != null)
                 return;
             AllGroupRegistInfoRepository.GetInstance().ChangeTabViewModel(changeGroupNameVM.SelectedGroup.GroupID, newName.Text);
             DialogResult = true;
