@@ -98,7 +98,8 @@ namespace DataRepository.RegistRepository
 
         /// <summary>
         /// Route of a remote being registered: from the parent unit only, on the ids the remote gets.
-        /// GetRegistRoute returns it until the group's routes are initialised again.
+        /// GetRegistRoute returns it while the remote has no route chain, until the group's routes
+        /// are initialised again.
         /// </summary>
         public RegistRouteInfo AddRegistRoute(string groupName, RemoteData remoteInfo)
         {
@@ -119,8 +120,8 @@ namespace DataRepository.RegistRepository
         }
 
         /// <summary>
-        /// Route of a remote: the pending registration route, else the one its route chain gives
-        /// (parent, repeaters, remote); null for an unknown group or remote or a chain naming a unit
+        /// Route of a remote: the one its route chain gives (parent, repeaters, remote), else the
+        /// pending registration route; null for an unknown group or remote or a chain naming a unit
         /// that is not registered.
         /// </summary>
         public RegistRouteInfo GetRegistRoute(string groupName, string remoteName)
@@ -129,16 +130,15 @@ namespace DataRepository.RegistRepository
                 return null;
             lock (_sync)
             {
+                int groupID;
+                Connect_Remote chain = _groupIDs.TryGetValue(groupName, out groupID)
+                    ? ConnectRemoteDatas[groupName].FirstOrDefault(c => c.Name == remoteName) : null;
                 Dictionary<string, RegistRouteInfo> pending;
-                if (_pendingRoutes.TryGetValue(groupName, out pending) && pending.ContainsKey(remoteName))
+                if (chain == null && _pendingRoutes.TryGetValue(groupName, out pending) && pending.ContainsKey(remoteName))
                     return pending[remoteName].Clone();
 
-                int groupID;
-                if (!_groupIDs.TryGetValue(groupName, out groupID) || ParentDatas.Count == 0)
-                    return null;
                 GroupData group = GroupDatas.FirstOrDefault(g => g.GroupID == groupID);
-                Connect_Remote chain = ConnectRemoteDatas[groupName].FirstOrDefault(c => c.Name == remoteName);
-                if (group == null || chain == null || chain.Connect.Count < 2 || chain.Connect.Count > RegistRouteInfo.MaxHopCount)
+                if (ParentDatas.Count == 0 || group == null || chain == null || chain.Connect.Count < 2 || chain.Connect.Count > RegistRouteInfo.MaxHopCount)
                     return null;
 
                 RegistRouteInfo route = new RegistRouteInfo()

@@ -93,7 +93,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RemoteBeingAddedHasARegistrationRouteUntilTheRoutesAreInitialised()
+        public void RemoteBeingAddedHasARegistrationRouteUntilItHasARouteChain()
         {
             using (new TempHome())
             {
@@ -109,8 +109,12 @@ namespace Tests
                 route.HopLength++;
                 Assert.Equal(1, rep.GetRegistRoute("Group1", "New").HopLength);
 
-                rep.InitRegistRoute();
-                Assert.Null(rep.GetRegistRoute("Group1", "New"));
+                // registered, then routed through repeater Hall (70)
+                rep.RemoteDatas["Group1"].Add(added);
+                rep.ConnectRemoteDatas["Group1"].Add(Chain("New", "Parent", "Hall", "New"));
+                route = rep.GetRegistRoute("Group1", "New");
+                Assert.Equal(3, route.HopLength);
+                Assert.Equal(new byte[] { 1, 70, 63 }, new[] { route.DeviceRoute[0], route.DeviceRoute[1], route.DeviceRoute[2] });
             }
         }
 

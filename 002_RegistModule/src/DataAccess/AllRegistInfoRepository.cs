@@ -377,13 +377,15 @@ namespace RegistModule.DataAccess
             }
             {
                 bool findCRmtRegName = false;
-                // The route tree is scanned whether or not a device was found. The renamed hop
-                // keeps its route's name as its Parent.
+                // The route tree is scanned whether or not a device was found. Every hop keeps
+                // its route's name as its Parent.
                 foreach (Connect_Remote crmt in this._regRep.ConnectRemoteDatas[this._groupName])
                 {
                     if (crmt.Name == regName_before)
                     {
                         crmt.Name = regName_after;
+                        foreach (Connect_Repeater hop in crmt.Connect)
+                            hop.Parent = regName_after;
                         findCRmtRegName = true;
                     }
                     foreach (Connect_Repeater crpt in crmt.Connect)
@@ -1335,15 +1337,13 @@ namespace RegistModule.DataAccess
         /// <param name="connectRemote">通信確認情報</param>
         public void DeleteConnectRemoteInfo(Connect_Remote connectRemote)
         {
-            // The route is removed here, and then DeleteAllConnectRemoteInfo searches for any
-            // further entry with the same name and removes its tree node.
+            // DeleteAllConnectRemoteInfo removes the route and its tree node.
             if (this._regRep.ConnectRemoteDatas.Count > 0)
             {
                 foreach (Connect_Remote crmt in this._regRep.ConnectRemoteDatas[this._groupName])
                 {
                     if (crmt.Name == connectRemote.Name)
                     {
-                        this._regRep.ConnectRemoteDatas[this._groupName].Remove(crmt);
                         this.ClearWirImage(crmt);
                         this.DeleteAllConnectRemoteInfo(crmt.Name);
                         this.SaveConnectRemoteInfos();

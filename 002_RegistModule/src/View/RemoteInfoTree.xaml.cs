@@ -58,7 +58,7 @@ namespace RegistModule.View
                 comTest.ShowDialog();
                 Refresh();
             }
-            else if (command == 2 && hop != null && !hop.IsRemote && !hop.IsFirstItem)
+            else if (command == 2 && hop != null && !hop.IsRemote && !ConnectRepeaterTreeViewModel.IsConnectRepeaterParentItem(hop))
             {
                 RegMdl.connectTreeVM.DeleteConnectRemoteCommand.Execute(hop);
             }

@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
+using System.Windows;
 using RegistModel;
 using RegistModule.DataAccess;
+using RegistModule.Properties;
 using RegistModule.View;
 
 namespace RegistModule.ViewModel
@@ -13,17 +15,24 @@ namespace RegistModule.ViewModel
         public RegistRemoteViewModel(RemoteData remoteInfo, AllRegistInfoRepository allinfo)
             : base(remoteInfo, allinfo)
         {
+            // Both tabs' view models over one unit show its new name.
+            remoteInfo.PropertyChanged += (sender, e) => OnPropertyChanged(e.PropertyName);
         }
 
         /// <summary>
-        /// Renames the unit in the group's data and routes, when the new name is valid.
+        /// Renames the unit in the group's data and routes, when the new name is valid and not
+        /// registered in the group yet.
         /// </summary>
         public void Rename(string newName)
         {
             if (newName == Name || new RemoteData { Name = newName }.ValidateName() != null)
                 return;
+            if (_allinfo.CheckContainsRemoteInfo(newName))
+            {
+                MessageBox.Show(Messages.RemoteInfo_Error_Name, Strings.DefChangeRegistName, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                return;
+            }
             _allinfo.ChangeRegistName(Name, newName);
-            OnPropertyChanged("Name");
         }
     }
 
