@@ -286,7 +286,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     /// <summary>
     /// Points of a series. A DateTime X value is kept as an OLE Automation date; any other non-numeric
-    /// X value (a time label) is shown as the point's label, the points then spaced by their index.
+    /// X value (a time label) is shown as the point's label, the points then spaced by their current
+    /// index, also after a point before them is removed.
     /// </summary>
     public class DataPointCollection : Collection<DataPoint>
     {
@@ -307,6 +308,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 point.YValues[i] = Convert.ToDouble(yValue[i]);
             Add(point);
             return Count - 1;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            for (int i = index; i < Count; i++)
+                if (this[i].AxisLabel != null)
+                    this[i].XValue = i + 1;
         }
     }
 
