@@ -1337,16 +1337,15 @@ namespace RegistModule.DataAccess
         /// <param name="connectRemote">通信確認情報</param>
         public void DeleteConnectRemoteInfo(Connect_Remote connectRemote)
         {
-            // DeleteAllConnectRemoteInfo removes the route and its tree node.
+            // DeleteAllConnectRemoteInfo removes the route and its tree node, clears its level
+            // icons and saves the routes.
             if (this._regRep.ConnectRemoteDatas.Count > 0)
             {
                 foreach (Connect_Remote crmt in this._regRep.ConnectRemoteDatas[this._groupName])
                 {
                     if (crmt.Name == connectRemote.Name)
                     {
-                        this.ClearWirImage(crmt);
                         this.DeleteAllConnectRemoteInfo(crmt.Name);
-                        this.SaveConnectRemoteInfos();
                         break;
                     }
                 }
