@@ -21,6 +21,9 @@ namespace Tools322
             // Returns false only when there is no folder to back up; copy errors propagate.
             if (Directory.Exists(systemDir))
             {
+                // The old backup goes first, so files removed from the data folder are not kept in it.
+                if (Directory.Exists(bakSystemDir))
+                    Directory.Delete(bakSystemDir, true);
                 CopyDirectory(systemDir, bakSystemDir);
                 ret = true;
             }
@@ -32,7 +35,8 @@ namespace Tools322
             string bakSystemDir = systemDir + "_bak";
             bool ret = true;
             
-            if (Directory.Exists(systemDir))
+            // The data folder is replaced only when there is a backup to replace it with.
+            if (Directory.Exists(systemDir) && Directory.Exists(bakSystemDir))
             {
                 Directory.Delete(systemDir, true);
             }

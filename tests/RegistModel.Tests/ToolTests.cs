@@ -19,7 +19,14 @@ namespace RegistModel.Tests
 
                 Directory.CreateDirectory(home.DataDir + "\\1");
                 File.WriteAllText(home.DataDir + "\\1\\RemoteInfo.xml", "saved");
+                File.WriteAllText(home.DataDir + "\\old.xml", "removed before the next backup");
+                // no backup yet: the data folder stays as it is
+                Assert.False(tool.RestoreXmlDataSystemFromBackup());
+                Assert.True(File.Exists(home.DataDir + "\\old.xml"));
                 Assert.True(tool.MakeBackupXmlDataSystem());
+                File.Delete(home.DataDir + "\\old.xml");
+                Assert.True(tool.MakeBackupXmlDataSystem());
+                Assert.False(File.Exists(home.DataDir + "_bak\\old.xml"));
                 Assert.Equal("saved", File.ReadAllText(home.DataDir + "_bak\\1\\RemoteInfo.xml"));
 
                 File.WriteAllText(home.DataDir + "\\1\\RemoteInfo.xml", "broken");
