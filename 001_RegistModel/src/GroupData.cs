@@ -48,7 +48,7 @@ namespace RegistModel
         /// </summary>
         public override string ToString()
         {
-            return GroupName.ToString();
+            return GroupName ?? string.Empty;
         }
 
 

@@ -59,7 +59,7 @@ namespace RegistModel
         /// </summary>
         public override string ToString()
         {
-            return Name.ToString();
+            return Name ?? string.Empty;
         }
 
         /// <summary>

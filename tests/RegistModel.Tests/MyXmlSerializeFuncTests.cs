@@ -35,6 +35,8 @@ namespace RegistModel.Tests
                 Assert.Equal(255, readRemotes.GetRemoteAddrID("Nobody"));
                 // each save backs the folder up
                 Assert.True(File.Exists(home.DataDir + "_bak\\RemoteInfo.xml"));
+                // a save that cannot be written says so
+                Assert.ThrowsAny<IOException>(() => new MyXmlSerializeFunc<GroupFileDataCollection>(home.DataDir + "\\9\\GroupInfo.xml").SetXMLObject(groups));
             }
         }
 

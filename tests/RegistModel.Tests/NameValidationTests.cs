@@ -16,6 +16,10 @@ namespace RegistModel.Tests
             Assert.StartsWith("A name cannot contain", new GroupData { GroupName = new string('?', 260) }.ValidateName());
             Assert.False(new GroupData { GroupName = "" }.IsValid);
             Assert.True(new GroupData { GroupName = "Group1" }.IsValid);
+            // an item shows as its name, and as nothing before it has one
+            Assert.Equal("Room 1", new RemoteData { Name = "Room 1" }.ToString());
+            Assert.Equal("", new RemoteData().ToString());
+            Assert.Equal("", new GroupData().ToString());
         }
     }
 }

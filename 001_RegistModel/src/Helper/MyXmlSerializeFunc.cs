@@ -71,20 +71,20 @@ namespace RegistModel.Helper
         /// <param name="t">Object Data</param>
         public void SetXMLObject(MyType t)
         {
-            // All exceptions are swallowed; callers get no sign that saving failed.
-            try
+            XmlSerializer bf = new XmlSerializer(typeof(MyType));//welcom serialize
+            // Write errors reach the caller, so a failed save is never taken for a saved one.
+            // FileMode.Create overwrites any existing file.
+            using (Stream fileStream = new FileStream(_filename, FileMode.Create))//creat FileStream file name path
+            using (XmlWriter writer = new XmlTextWriter(fileStream, Encoding.UTF8))//creat XML file type
             {
-                XmlSerializer bf = new XmlSerializer(typeof(MyType));//welcom serialize
-                // FileMode.Create overwrites any existing file.
-                Stream fileStream = new FileStream(_filename, FileMode.Create);//creat FileStream file name path
-                XmlWriter writer = new XmlTextWriter(fileStream, Encoding.UTF8);//creat XML file type
-
                 //serialize object <<<<<<<<<<<
                 bf.Serialize(writer, t);
-                writer.Close();
+            }
 
-                // Reached only after the write closed without error, so a failed write makes no
-                // backup.
+            // Reached only after the write closed without error, so a failed write makes no
+            // backup. A failed backup leaves the saved file as it is.
+            try
+            {
                 tool.MakeBackupXmlDataSystem();
             }
             catch
