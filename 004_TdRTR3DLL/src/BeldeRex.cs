@@ -105,6 +105,7 @@ namespace TdRTR3DLL
                 serialID = cm_recv.cmdData.GetSerialID();
                 groupID = cm_recv.cmdData.GetGroupID();
                 freqID = cm_recv.cmdData.GetChannelID();
+                addrID = cm_recv.cmdData.GetAddrID();
             }
 
             errCode = _wdll.MyTdWaterSp_GetErrorState();

@@ -50,6 +50,7 @@ namespace Tests
                 Assert.Equal(45u, serial);
                 Assert.Equal(37, group);
                 Assert.Equal(5, freq);
+                Assert.Equal(63, addr);
             }
         }
 
