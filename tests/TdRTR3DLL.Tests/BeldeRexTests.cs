@@ -94,7 +94,7 @@ namespace Tests
         [Fact]
         public void RssiOfARouteThroughARepeater()
         {
-            using (new DeviceState())
+            using (var state = new DeviceState())
             {
                 ushort[] from = null, to = null; sbyte[] rssi = null; int err = -1;
                 Assert.True(new BeldeRex().RemoteComTest(Route(1, 70, 61), ref from, ref to, ref rssi, ref err));
@@ -102,6 +102,11 @@ namespace Tests
                 Assert.Equal(new ushort[] { 70, 61 }, new[] { to[0], to[1] });
                 // outbound links first, then the return links in reverse order
                 Assert.Equal(new sbyte[] { -65, -58, -59, -66 }, new[] { rssi[0], rssi[1], rssi[2], rssi[3] });
+
+                // every link of a longer route keeps its ends
+                System.IO.File.AppendAllText(state.Path, "repeater 46 37 71 5 -60\nrepeater 47 37 72 5 -61\nrepeater 48 37 73 5 -62\n");
+                Assert.True(new BeldeRex().RemoteComTest(Route(1, 70, 71, 72, 73, 61), ref from, ref to, ref rssi, ref err));
+                Assert.Equal(new ushort[] { 73, 61 }, new[] { from[4], to[4] });
             }
         }
 

@@ -472,12 +472,12 @@ namespace WaterSpCLRDLL
             }
 
             /// <summary>
-            /// Copies 4 values. The pointer must address at least 4 readable values, and entries 4
-            /// to 127 keep their earlier contents.
+            /// Copies all 128 values, one per link as in SetRssi. The pointer must address at least
+            /// 128 values.
             /// </summary>
             public unsafe void SetFrom(ushort* from)
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 128; i++)
                 {
                     From[i] = from[i];
                 }
@@ -490,11 +490,11 @@ namespace WaterSpCLRDLL
             }
 
             /// <summary>
-            /// Copies 4 values, just as SetFrom does. The pointer must address at least 4 values.
+            /// Copies all 128 values, just as SetFrom does. The pointer must address at least 128 values.
             /// </summary>
             public unsafe void SetTo(ushort* to)
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 128; i++)
                 {
                     To[i] = to[i];
                 }
