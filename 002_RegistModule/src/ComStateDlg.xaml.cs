@@ -331,16 +331,18 @@ namespace RegistModule
         {
             // The failure text and error icon are set first. Each branch overwrites them only on
             // success or for a recognised result code, so any other outcome shows Com_Failed.
+            // Result rethrows when the work threw, so a failed work counts as no result.
+            object result = e.Error == null && !e.Cancelled ? e.Result : null;
             if (!e.Cancelled)
             {
-                var regData = e.Result as ComDataObject;
+                var regData = result as ComDataObject;
                 mesText.Text = Messages.Com_Failed;
                 DispMessageIcon(SystemIcons.Error);
 
                 // Result is null when the argument was null or of the wrong type. Of the non-null
                 // cases, regData is null only for the explanation kind, and that branch never
                 // reads it.
-                if (e.Result != null)
+                if (result != null)
                 {
                     switch (_comKind.comKindFlag)
                     {
@@ -488,12 +490,12 @@ namespace RegistModule
             // The hook is removed on every path, so the user can always close the dialog after
             // completion.
             CloseBtnEndHook();
-            // Parent registration closes itself. Success is judged only by whether the message is
-            // still the Com_Failed default. Setting DialogResult requires the window to have been
-            // opened with ShowDialog.
-            if (e.Result != null && _comKind.comKindFlag == ComKind.ComKindFlag.RegistParentFunc)
+            // Parent registration closes itself. Success is judged by whether the message is
+            // Com_End, which only a successful registration sets. Setting DialogResult requires the
+            // window to have been opened with ShowDialog.
+            if (result != null && _comKind.comKindFlag == ComKind.ComKindFlag.RegistParentFunc)
             {
-                if (mesText.Text == Messages.Com_Failed)
+                if (mesText.Text != Messages.Com_End)
                 {
                     DialogResult = false;
                     MessageBox.Show(Messages.Parent_RegistComError, Strings.DefAddParent, MessageBoxButton.OK,

@@ -63,11 +63,11 @@ namespace RegistModule
         }
 
        /// <summary>
-       /// A finalizer runs on the GC thread at a time that cannot be predicted, so the save happens
-       /// late and off the UI thread.
+       /// The group data is saved when the window has closed, on the UI thread.
        /// </summary>
-       ~MainWindow()
+       protected override void OnClosed(EventArgs e)
         {
+            base.OnClosed(e);
             AllGroupRegistInfoRepository.GetInstance().SaveGroupFileDataInfos();
         }
 

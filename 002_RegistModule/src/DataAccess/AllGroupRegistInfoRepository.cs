@@ -343,10 +343,8 @@ namespace RegistModule.DataAccess
             foreach (GroupData gData in this._regRep.GroupDatas)
             {
                 AllRegistInfoRepository airp = new AllRegistInfoRepository(gData.GroupID, this._regRep.GroupDatas.Count);
-                // Entries are added only while the group and dictionary counts differ. If exactly
-                // one entry is missing, Add on a group that is already a key throws
-                // ArgumentException.
-                if (this._regRep.GroupDatas.Count != infoDic.Count)
+                // Only groups that have no entry yet are added.
+                if (!infoDic.ContainsKey(gData.GroupID))
                 {
                     infoDic.Add(gData.GroupID, airp);
                 }

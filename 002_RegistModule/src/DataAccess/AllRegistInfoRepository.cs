@@ -1252,7 +1252,6 @@ namespace RegistModule.DataAccess
                 if (loop)
                 {
                     this.SaveConnectRemoteInfos();
-                    break;
                 }
             }
         }

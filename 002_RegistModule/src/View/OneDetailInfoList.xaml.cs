@@ -94,12 +94,12 @@ namespace RegistModule.View
                     MessageBoxButton.YesNo, MessageBoxImage.Warning))
             {
                 AllGroupRegistInfoRepository info = AllGroupRegistInfoRepository.GetInstance();
+                // Read once: the first group's delete moves the current item.
+                string entryValue = ((RegistRemoteViewModel)detailList1.Items.CurrentItem).Name;
                 foreach (var group in info.GroupDataList)
                 {
                     var allInfo = info.GetAllRegistInfoRepository(group.GroupID);
 
-                    // Read again for each group; with no current item this cast fails.
-                    string entryValue = ((RegistRemoteViewModel)detailList1.Items.CurrentItem).Name;
                     // Connection routes are deleted before the remote or repeater itself, and the delete event
                     // is raised last, after the data is gone.
                     allInfo.DeleteAllConnectRemoteInfo(entryValue);

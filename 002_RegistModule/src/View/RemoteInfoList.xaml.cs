@@ -77,14 +77,14 @@ namespace RegistModule.View
             {
                 AllGroupRegistInfoRepository agirp = AllGroupRegistInfoRepository.GetInstance();
 
+                // CurrentItem follows the selection through IsSynchronizedWithCurrentItem in
+                // the XAML. It is null when nothing is selected, so the cast and Name would
+                // throw. It is read once, since the first group's delete moves it.
+                string deviceName = ((RegistRemoteViewModel)this.remoteListView.Items.CurrentItem).Name;
                 foreach (GroupData groupData in agirp.GroupDataList)
                 {
                     AllRegistInfoRepository airp = agirp.GetAllRegistInfoRepository(groupData.GroupID);
 
-                    // CurrentItem follows the selection through IsSynchronizedWithCurrentItem in
-                    // the XAML. It is null when nothing is selected, so the cast and Name would
-                    // throw.
-                    string deviceName = ((RegistRemoteViewModel)this.remoteListView.Items.CurrentItem).Name;
                     airp.DeleteAllConnectRemoteInfo(deviceName);
                     airp.DeleteRemoteInfo(deviceName);
                     airp.DeleteAllConnectRepeaterInfo(deviceName);

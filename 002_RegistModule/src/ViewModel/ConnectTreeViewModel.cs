@@ -131,7 +131,7 @@ namespace RegistModule.ViewModel
                             connect_repeater.CanMoveItem = true;
                         }
 
-                        connectRemoteinfo.Children.Add(new ConnectRepeaterTreeViewModel(connect_repeater, connectRemoteitem));
+                        connectRemoteinfo.Children.Add(new ConnectRepeaterTreeViewModel(connect_repeater, connectRemoteinfo));
                     }
                     break;
                 }

@@ -132,6 +132,7 @@ namespace RegistModule.ViewModel
             OnRequestClose();
 
             mut.ReleaseMutex();
+            mut.Dispose();
             // This runs only after the mutex has been released.
             MyCommonUty.SendEndDBMessage();
         }
