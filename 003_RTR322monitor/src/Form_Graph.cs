@@ -133,16 +133,18 @@ namespace RTR322monitor
            chart1.Titles[1].Text = "Period of Displayed Data: ";
            chart1.Titles[2].Text = "log-EZ for Windows";
 
-           if (Form_First.dateForm)
+           // A file with no readings, or one no longer there, has no period to show.
+           if (xP.Count != 0)
            {
-               // xP[0] throws when the file was missing or held no readings, because xP is then
-               // empty or never assigned.
-               chart1.Titles[1].Text += xP[0].ToString("MMM/d/yyyy HH:mm:ss") + " ~ " + xP[xP.Count - 1].ToString("MMM/d/yyyy HH:mm:ss");
-           }
-           else
-           {
-               chart1.Titles[1].Text += xP[0].ToString("d/MMM/yyyy HH:mm:ss") + " ~ " + xP[xP.Count - 1].ToString("d/MMM/yyyy HH:mm:ss");
+               if (Form_First.dateForm)
+               {
+                   chart1.Titles[1].Text += xP[0].ToString("MMM/d/yyyy HH:mm:ss") + " ~ " + xP[xP.Count - 1].ToString("MMM/d/yyyy HH:mm:ss");
+               }
+               else
+               {
+                   chart1.Titles[1].Text += xP[0].ToString("d/MMM/yyyy HH:mm:ss") + " ~ " + xP[xP.Count - 1].ToString("d/MMM/yyyy HH:mm:ss");
 
+               }
            }
            chart1.Invalidate();
 
@@ -153,7 +155,7 @@ namespace RTR322monitor
         {
             if ( e.Button == MouseButtons.Right)
             { 
-                contextMenuStrip1.Show();
+                contextMenuStrip1.Show(this, e.Location);
             }
         }
 
@@ -272,7 +274,7 @@ namespace RTR322monitor
                 {
                     if (i >= td_xP.Count())
                     {
-                        if (xP[i] > td_xP[td_xP.Count() - 1])
+                        if (td_xP.Count() == 0 || xP[i] > td_xP[td_xP.Count() - 1])
                         {
                             td_xP.Add(xP[i]);
                             td_yP.Add(yP[i]);
@@ -291,13 +293,20 @@ namespace RTR322monitor
             chart1.Series[0].Points.Clear();
             chart1.Series[1].Points.Clear();
             chart1.Invalidate();
+            // Neither file held a reading: there is nothing to draw.
+            if (xP.Count() == 0) return;
 
             DateTime old_DT = xP[0];
 
+            // Readings outside the plotting ranges stay off the chart and out of the statistics, as
+            // on the first load.
+            Func<double, bool> tempInRange = v => Form_First.tempUnit ? (v > -10) && (v < 60) : (v > 14) && (v < 140);
+            Func<double, bool> humiInRange = v => (v >= 0) && (v <= 99);
+
             // The first point is added outside the loop because the gap check compares every later
             // point with the one before it.
-            chart1.Series[0].Points.AddXY(xP[0], yP[0]);
-            chart1.Series[1].Points.AddXY(xP[0], yP2[0]);
+            if (tempInRange(yP[0])) chart1.Series[0].Points.AddXY(xP[0], yP[0]);
+            if (humiInRange(yP2[0])) chart1.Series[1].Points.AddXY(xP[0], yP2[0]);
 
             for (int j = 1; j < xP.Count(); j++)
             {
@@ -319,30 +328,31 @@ namespace RTR322monitor
                     tdTS = old_DT - tdDT;
                 }
 
-                chart1.Series[0].Points.AddXY(xP[j], yP[j]);
-                chart1.Series[1].Points.AddXY(xP[j], yP2[j]);
+                if (tempInRange(yP[j])) chart1.Series[0].Points.AddXY(xP[j], yP[j]);
+                if (humiInRange(yP2[j])) chart1.Series[1].Points.AddXY(xP[j], yP2[j]);
                 old_DT = old_DT.AddMinutes(10);
 
             }
 
             chart1.Invalidate();
 
-            // After a merge the statistics come from all merged values, including ones outside the
-            // plotting ranges, while p1 and p2 only decide whether a series had any valid reading.
-            if (p1.Count() != 0)
+            // After a merge the statistics come from the merged values within the plotting ranges.
+            List<double> temps = yP.Where(tempInRange).ToList();
+            List<double> humids = yP2.Where(humiInRange).ToList();
+            if (temps.Count() != 0)
             {
-                chart1.Legends[1].CustomItems[0].Cells[2].Text = yP.Max().ToString("#.0");
-                chart1.Legends[1].CustomItems[0].Cells[3].Text = yP.Min().ToString("#.0");
-                chart1.Legends[1].CustomItems[0].Cells[4].Text = ToHalfAdjust(yP.Average(),1).ToString("#.0");
-                chart1.Legends[1].CustomItems[0].Cells[5].Text = yP.Count.ToString();
+                chart1.Legends[1].CustomItems[0].Cells[2].Text = temps.Max().ToString("#0.0");
+                chart1.Legends[1].CustomItems[0].Cells[3].Text = temps.Min().ToString("#0.0");
+                chart1.Legends[1].CustomItems[0].Cells[4].Text = ToHalfAdjust(temps.Average(),1).ToString("#0.0");
+                chart1.Legends[1].CustomItems[0].Cells[5].Text = temps.Count.ToString();
             }
 
-            if (p2.Count() != 0)
+            if (humids.Count() != 0)
             {
-                chart1.Legends[1].CustomItems[1].Cells[2].Text = yP2.Max().ToString();
-                chart1.Legends[1].CustomItems[1].Cells[3].Text = yP2.Min().ToString();
-                chart1.Legends[1].CustomItems[1].Cells[4].Text = ToHalfAdjust(yP2.Average(),1).ToString();
-                chart1.Legends[1].CustomItems[1].Cells[5].Text = yP2.Count.ToString();
+                chart1.Legends[1].CustomItems[1].Cells[2].Text = humids.Max().ToString();
+                chart1.Legends[1].CustomItems[1].Cells[3].Text = humids.Min().ToString();
+                chart1.Legends[1].CustomItems[1].Cells[4].Text = ToHalfAdjust(humids.Average(),1).ToString();
+                chart1.Legends[1].CustomItems[1].Cells[5].Text = humids.Count.ToString();
             }
 
             chart1.Titles[1].Text = "Period of Displayed Data: ";
@@ -360,6 +370,11 @@ namespace RTR322monitor
         // データファイルからデータ取得
         public static void TRXDataToBuf(String fileNameStr, int opFlag, ref int DtCnt, ref DateTime StartDT)
         {
+            // New lists on every call, empty when the file is missing; the form that reads the file
+            // takes them as its xP, yP and yP2.
+            f = new List<DateTime>();
+            g = new List<double>();
+            h = new List<double>();
             if (File.Exists(fileNameStr))
             {
                 FileStream fs = new FileStream(fileNameStr, FileMode.Open);
@@ -412,11 +427,6 @@ namespace RTR322monitor
                     double[] da2 = new double[DtCnt];
 
                     int i2 = 0;
-                    // New lists on every call; the form that reads the file takes them as its xP,
-                    // yP and yP2.
-                    f = new List<DateTime>();
-                    g = new List<double>();
-                    h = new List<double>();
 
                     foreach (ushort dt in dp1)
                     {
@@ -528,7 +538,7 @@ namespace RTR322monitor
             else
             {
                 String years, months, days, hours, mins, secs;
-                if (CheckRecStTimeStr(tm))
+                if (tm[0] != 0 && CheckRecStTimeStr(tm))
                 {
                     years = sRecStart.Substring(0, 4);
                     months = sRecStart.Substring(5, 2);
@@ -551,8 +561,8 @@ namespace RTR322monitor
         public static bool CheckRecStTimeStr(byte[] tm)
         {
             bool okFlag = false;
-            // A leading 240 (0xF0) or 0 byte is accepted without checking any digits, so 0 falls
-            // through to string parsing in CvtTime_StrToTime.
+            // A leading 240 (0xF0) or 0 byte is accepted without checking any digits; for 0
+            // (nothing recorded) CvtTime_StrToTime gives DateTime(0).
             if ((tm[0] != 240) && (tm[0] != 0))
             {
                 String sRecStart = System.Text.Encoding.GetEncoding(0).GetString(tm);
@@ -640,9 +650,10 @@ namespace RTR322monitor
             chart1.ChartAreas[0].BorderDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Solid;
             chart1.ChartAreas[0].BorderColor = System.Drawing.Color.Gray;
             chart1.BackGradientStyle = System.Windows.Forms.DataVisualization.Charting.GradientStyle.None;
-            // The marker size is enlarged for printing and restored after the preview closes. Both
-            // items get back the first item's original size.
+            // The marker size is enlarged for printing and restored after the preview closes. Each
+            // item gets back its own original size.
             int tdWidth = chart1.Legends[1].CustomItems[0].MarkerSize;
+            int tdWidth2 = chart1.Legends[1].CustomItems[1].MarkerSize;
             chart1.Legends[1].CustomItems[0].MarkerSize = 30;
             chart1.Legends[1].CustomItems[1].MarkerSize = 30;
 
@@ -663,7 +674,7 @@ namespace RTR322monitor
 
             chart1.BackGradientStyle = System.Windows.Forms.DataVisualization.Charting.GradientStyle.TopBottom;
             chart1.Legends[1].CustomItems[0].MarkerSize = tdWidth;
-            chart1.Legends[1].CustomItems[1].MarkerSize = tdWidth;
+            chart1.Legends[1].CustomItems[1].MarkerSize = tdWidth2;
             this.Size = tdSize;
             this.Show();
         }

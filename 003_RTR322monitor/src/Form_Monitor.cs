@@ -108,36 +108,42 @@ namespace RTR322monitor
             loginfo = Form_First._regRep.GetRegistRoute(_groupName, _remoteName);
             if(null == loginfo) return;
             // The mutex is shared through Form_First, so only one monitor talks to the base unit
-            // at a time. communicating_flag stays true only while it is held.
+            // at a time. communicating_flag stays true only while it is held; both are released
+            // in the finally block, also when the device call throws.
             Form_First.gmutex.WaitOne();
             Form_First.communicating_flag = true;
 
-            // Gives up to three attempts (retry_num 2, 1, 0) and stops at the first success.
-            int retry_num = 2;
-            while (retry_num > -1)
+            try
             {
-                ddt = DateTime.Now;
-
-                GetData_flag = Form_First._comdll.GetDownloadData(loginfo,
-                                                          StartReadRecNumber,
-                                                          ref SecCountFromLastData,
-                                                          ref ReadRecCount,
-                                                          ref recInterval,
-                                                          ref temprDataList,
-                                                          ref humiDataList,
-                                                          ref BlockComTime,
-                                                          ref errCode);
-                //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
-                Thread.Sleep(300);
-                if (GetData_flag)
+                // Gives up to three attempts (retry_num 2, 1, 0) and stops at the first success.
+                int retry_num = 2;
+                while (retry_num > -1)
                 {
-                    break;
-                }
-                retry_num--;
-            }
+                    ddt = DateTime.Now;
 
-            Form_First.communicating_flag = false;
-            Form_First.gmutex.ReleaseMutex();
+                    GetData_flag = Form_First._comdll.GetDownloadData(loginfo,
+                                                              StartReadRecNumber,
+                                                              ref SecCountFromLastData,
+                                                              ref ReadRecCount,
+                                                              ref recInterval,
+                                                              ref temprDataList,
+                                                              ref humiDataList,
+                                                              ref BlockComTime,
+                                                              ref errCode);
+                    //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
+                    Thread.Sleep(300);
+                    if (GetData_flag)
+                    {
+                        break;
+                    }
+                    retry_num--;
+                }
+            }
+            finally
+            {
+                Form_First.communicating_flag = false;
+                Form_First.gmutex.ReleaseMutex();
+            }
         }
 
         private bool GetCurData(DoWorkEventArgs e)
@@ -162,64 +168,69 @@ namespace RTR322monitor
                 Form_First.gmutex.WaitOne();
                 Form_First.communicating_flag = true;
 
-                int retry_num = 2;
-                while (retry_num > -1)
+                try
                 {
-                    dt = DateTime.Now;
-                    Comstat = Form_First._comdll.GetCurrentData( loginfo,
-                                                                 ref temprData,
-                                                                 ref humiData,
-                                                                 ref batteryRemain,
-                                                                 ref logInterval,
-                                                                 ref nowPosition,
-                                                                 ref errCode);
-                    //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
-                    Thread.Sleep(300);
-                    if (Comstat)
+                    int retry_num = 2;
+                    while (retry_num > -1)
                     {
-                        break;
-                    }
-                    //ドングル確認エラーの場合
-                    if (errCode == (int)ResultCode.ret_COM_DLverOld)
-                    {
-                        errFlag++;
-                        // The dongle check runs once, after the third DLverOld result. It tries up
-                        // to three times, one second apart. The dongle is reset only if it cannot
-                        // be found.
-                        if (errFlag == 3)
+                        dt = DateTime.Now;
+                        Comstat = Form_First._comdll.GetCurrentData( loginfo,
+                                                                     ref temprData,
+                                                                     ref humiData,
+                                                                     ref batteryRemain,
+                                                                     ref logInterval,
+                                                                     ref nowPosition,
+                                                                     ref errCode);
+                        //機器側通信．通信リトライ時は安全のため0.3秒ウェイト
+                        Thread.Sleep(300);
+                        if (Comstat)
                         {
-                            // ドングルを確認してみる
-                            bool res = false;
-                            int chkCount = 3;
-                            uint serial = 0;
-                            ushort ver = 0;
-                            ushort program_ver = 0;
-                            ushort boot_ver = 0;
-                            int dongleError = 0;
+                            break;
+                        }
+                        //ドングル確認エラーの場合
+                        if (errCode == (int)ResultCode.ret_COM_DLverOld)
+                        {
+                            errFlag++;
+                            // The dongle check runs once, after the third DLverOld result. It tries up
+                            // to three times, one second apart. The dongle is reset only if it cannot
+                            // be found.
+                            if (errFlag == 3)
+                            {
+                                // ドングルを確認してみる
+                                bool res = false;
+                                int chkCount = 3;
+                                uint serial = 0;
+                                ushort ver = 0;
+                                ushort program_ver = 0;
+                                ushort boot_ver = 0;
+                                int dongleError = 0;
 
-                            while (!res && chkCount > 0)
-                            {
-                                res = Form_First._comdll.GetDongleDeviceInfo(ref serial, ref ver, ref program_ver, ref boot_ver, ref dongleError);
-                                if (res) break;
-                                Thread.Sleep(1000);
-                                chkCount--;
-                            }
-                            // ドングルが見つかれば正常側
-                            if (!res)
-                            {
-                                Form_First._comdll.DongleReset();
-                                // 10秒Wait
-                                Thread.Sleep(10000);
+                                while (!res && chkCount > 0)
+                                {
+                                    res = Form_First._comdll.GetDongleDeviceInfo(ref serial, ref ver, ref program_ver, ref boot_ver, ref dongleError);
+                                    if (res) break;
+                                    Thread.Sleep(1000);
+                                    chkCount--;
+                                }
+                                // ドングルが見つかれば正常側
+                                if (!res)
+                                {
+                                    Form_First._comdll.DongleReset();
+                                    // 10秒Wait
+                                    Thread.Sleep(10000);
+                                }
                             }
                         }
+                        retry_num--;
                     }
-                    retry_num--;
                 }
+                finally
+                {
+                    Form_First.communicating_flag = false;
+                    Form_First.gmutex.ReleaseMutex();
 
-                Form_First.communicating_flag = false;
-                Form_First.gmutex.ReleaseMutex();
-
-                wait_flag = false;
+                    wait_flag = false;
+                }
             }
             else
             {
@@ -419,7 +430,8 @@ namespace RTR322monitor
                 afterDisp();
                 // Comflag tells which work ran. 1 means download plus current reading, 2 means
                 // current reading only.
-                if (e.Result != null && e.Error == null)
+                // Error is tested first: Result throws again when the work threw.
+                if (e.Error == null && e.Result != null)
                 {
                     if (Comflag == 0)
                     {
@@ -496,16 +508,24 @@ namespace RTR322monitor
                     }
                 }
                 // max
-                maxT = temprData_list_tmp.Max();
-                // IndexOf gives the first match, so ties report the newest time (index 0 is the
-                // newest record).
-                maxT_time = temprTime_list_tmp[temprData_list_tmp.IndexOf(maxT)];
-                minT = temprData_list_tmp.Min();
-                minT_time = temprTime_list_tmp[temprData_list_tmp.IndexOf(minT)];
-                maxH = humiData_list_tmp.Max();
-                maxH_time = humiTime_list_tmp[humiData_list_tmp.IndexOf(maxH)];
-                minH = humiData_list_tmp.Min();
-                minH_time = humiTime_list_tmp[humiData_list_tmp.IndexOf(minH)];
+                // A value with no valid record (a missing sensor) keeps its max and min, and shows
+                // "--" below.
+                if (temprData_list_tmp.Count > 0)
+                {
+                    maxT = temprData_list_tmp.Max();
+                    // IndexOf gives the first match, so ties report the newest time (index 0 is the
+                    // newest record).
+                    maxT_time = temprTime_list_tmp[temprData_list_tmp.IndexOf(maxT)];
+                    minT = temprData_list_tmp.Min();
+                    minT_time = temprTime_list_tmp[temprData_list_tmp.IndexOf(minT)];
+                }
+                if (humiData_list_tmp.Count > 0)
+                {
+                    maxH = humiData_list_tmp.Max();
+                    maxH_time = humiTime_list_tmp[humiData_list_tmp.IndexOf(maxH)];
+                    minH = humiData_list_tmp.Min();
+                    minH_time = humiTime_list_tmp[humiData_list_tmp.IndexOf(minH)];
+                }
 
                 // 表示データの間引き
                 int Num = Convert.ToInt32(Settings.Default.monitor_pt);
@@ -513,13 +533,18 @@ namespace RTR322monitor
                 if (Num == 1) return;
                 int j_max = Num;
                 // 差分データが59秒以内であればcurrentデータは表示されない
-                if (SecCountFromLastData < 59)
+                if (SecCountFromLastData <= 59)
                 {
                     GetCur_flag = false;
                     if (Rec_num > Num) j_max = Num;
                     else j_max = Rec_num;
                     // グラフ描画データの更新
-                    if (Form_First.tempUnit)
+                    if (temprData_list_tmp.Count == 0)
+                    {
+                        label_max1.Text = "--";
+                        label_min1.Text = "--";
+                    }
+                    else if (Form_First.tempUnit)
                     { 
                         label_max1.Text = DownLoadDataInfo.RetTemprData(maxT).ToString("#0.0") + "ºC(" + maxT_time.ToString("H:mm") + ")";
                         label_min1.Text = DownLoadDataInfo.RetTemprData(minT).ToString("#0.0") + "ºC(" + minT_time.ToString("H:mm") + ")";
@@ -529,8 +554,16 @@ namespace RTR322monitor
                         label_max1.Text = DownLoadDataInfo.RetTemprDataF(maxT).ToString("#0.0") + "ºF(" + maxT_time.ToString("H:mm") + ")";
                         label_min1.Text = DownLoadDataInfo.RetTemprDataF(minT).ToString("#0.0") + "ºF(" + minT_time.ToString("H:mm") + ")";
                     }
-                    label_max2.Text = DownLoadDataInfo.RethumidData(maxH).ToString() + "%(" + maxH_time.ToString("H:mm") + ")";
-                    label_min2.Text = DownLoadDataInfo.RethumidData(minH).ToString() + "%(" + minH_time.ToString("H:mm") + ")";
+                    if (humiData_list_tmp.Count == 0)
+                    {
+                        label_max2.Text = "--";
+                        label_min2.Text = "--";
+                    }
+                    else
+                    {
+                        label_max2.Text = DownLoadDataInfo.RethumidData(maxH).ToString() + "%(" + maxH_time.ToString("H:mm") + ")";
+                        label_min2.Text = DownLoadDataInfo.RethumidData(minH).ToString() + "%(" + minH_time.ToString("H:mm") + ")";
+                    }
                 }
                 else
                 {
@@ -546,7 +579,10 @@ namespace RTR322monitor
                 float temprData = 0;
                 int humiData = 0;
                 // Points are added from the oldest record to the newest so the chart runs left to
-                // right in time. j counts the points added, giving each its tooltip index.
+                // right in time. j counts the points added, giving each its tooltip index. Points
+                // that current readings added before the first successful download are replaced.
+                chart1.Series["temp"].Points.Clear();
+                chart1.Series["humid"].Points.Clear();
                 for (i = j_max - 1; i > -1; --i)
                 {
                     tmp_dt = dt.AddSeconds(-i * recInterval);

@@ -79,7 +79,7 @@ namespace RTR322monitor
                 foreach (string rname in Form_First.rlist)
                 {
                     DataRepository.RegistRepository.RegistRouteInfo rt = Form_First._regRep.GetRegistRoute(gname, rname);
-                    // A unit with no route is listed as failed without any try.
+                    // A unit with no route is listed as failed without any try, and the next unit follows.
                     if (rt == null)
                     {
                         if (ngList != null)
@@ -88,7 +88,7 @@ namespace RTR322monitor
                         }
                         ngList += rname;
                         goodResult = true;
-                        break;
+                        continue;
                     }
                     goodSetting = false;
                     // Three tries; success sets retry to 0 so the loop ends. Each try waits 500

@@ -99,9 +99,14 @@ namespace RTR322monitor
             }
             else
             {
-                // The result is set only when GetData returns without throwing. A thrown exception
-                // skips the notification, the log and the saved state.
-                if (e.Result != null && e.Error == null)
+                // A download that threw is reported as a failed one (Result would throw again), so
+                // the notification, the log, the saved state and the next automatic download follow.
+                if (e.Error != null)
+                {
+                    GetData_flag = false;
+                    afterGetRecData();
+                }
+                else if (e.Result != null)
                 {                    
                     afterGetRecData();
                 }
@@ -220,6 +225,8 @@ namespace RTR322monitor
         /// </summary>
         public void GetDownLoadDataInfo(string groupName, string remoteName, bool gflag, NotifyIcon nof)
         {
+            // A call made while the worker is still busy does not start a second download.
+            if (bgWorker.IsBusy) return;
             // BackgroundWorker の生成・設定・実行
             SetBgWorker();
             //DownLoad用データの初期化
@@ -230,8 +237,7 @@ namespace RTR322monitor
             get_flag = gflag;
             nof_I = nof;
             mk_filename.Clear();
-            // A call made while the worker is still busy does not start a second download.
-            if (bgWorker.IsBusy != true) bgWorker.RunWorkerAsync(100);
+            bgWorker.RunWorkerAsync(100);
         }
 
         public int Cnt
@@ -338,77 +344,80 @@ namespace RTR322monitor
 
             ushort dataCountBefore = 0;
 
-            // The mutex is shared with other device communication, so every exit path has to
-            // release it. The early return at line 314 does the same thing as lines 364 and 365.
+            // The mutex is shared with other device communication, so every exit path, a thrown
+            // exception included, releases it in the finally block.
             Form_First.gmutex.WaitOne();
             Form_First.communicating_flag = true;
 
-            RegistRouteInfo routeInfo = Form_First._regRep.GetRegistRoute(this._groupName, this._remoteName);
+            try
+            {
+                RegistRouteInfo routeInfo = Form_First._regRep.GetRegistRoute(this._groupName, this._remoteName);
 
-            // ルートが無ければ抜ける
-            if (routeInfo == null)
+                // ルートが無ければ抜ける
+                if (routeInfo == null)
+                {
+                    return;
+                }
+
+                //ダウンロードを2回チャレンジ
+                Int32 nDownload = 2;
+                // nDownload counts 2, 1 and 0, so up to three attempts are made. The loop leaves at
+                // the first successful call, even when that call returns no records.
+                while (nDownload > -1)
+                {
+                    // st marks the start of the attempt that produced the data. The file name, the
+                    // record start time and the saved timestamp all come from it.
+                    st = System.DateTime.Now;
+                    GetData_flag = Form_First._comdll.GetDownloadData(routeInfo, cnt, ref SecCountFromLastData, ref dataCountBefore, ref recInterval, ref temprDataList, ref humiDataList, ref BlockComTime, ref errCode);
+
+                    //通診器が落ち着くまで待つ
+                    System.Threading.Thread.Sleep(300);
+
+                    //引数dataCountBefore 記録消去前総計レコード数 
+
+                    //データが取得出来ていれば
+                    if (GetData_flag == true)
+                    {
+                        Cnt = temprDataList.Count;
+                        if (Cnt != 0)
+                        {
+                            // Both lists are reversed together so each temperature stays paired with
+                            // its humidity. CalcRecStartTime counts back from the last record in this
+                            // order.
+                            temprDataList.Reverse();
+                            humiDataList.Reverse();
+
+                            CalcRecStartTime();
+                            string filename = st.ToString("yyyyMMdd_HHmmss");
+                            filename = filename + ".trx";
+                            Define def = new Define();
+
+                            string savefile = def.RetDownloadDirectory(_remoteName);
+                            if (!System.IO.Directory.Exists(savefile))
+                            {
+                                System.IO.Directory.CreateDirectory(savefile);
+                            }
+
+                            //保存
+                            savefile = savefile + filename;
+
+                            if (MakeTrxFile(savefile) == true)
+                            {
+                                mk_filename.Add(savefile);
+                            }
+                        }
+
+                        break;
+                    }
+
+                    nDownload--;
+                }
+            }
+            finally
             {
                 Form_First.communicating_flag = false;
                 Form_First.gmutex.ReleaseMutex();
-                return;
             }
-
-            //ダウンロードを2回チャレンジ
-            Int32 nDownload = 2;
-            // nDownload counts 2, 1 and 0, so up to three attempts are made. The loop leaves at
-            // the first successful call, even when that call returns no records.
-            while (nDownload > -1)
-            {
-                // st marks the start of the attempt that produced the data. The file name, the
-                // record start time and the saved timestamp all come from it.
-                st = System.DateTime.Now;
-                GetData_flag = Form_First._comdll.GetDownloadData(routeInfo, cnt, ref SecCountFromLastData, ref dataCountBefore, ref recInterval, ref temprDataList, ref humiDataList, ref BlockComTime, ref errCode);
-
-                //通診器が落ち着くまで待つ
-                System.Threading.Thread.Sleep(300);
-
-                //引数dataCountBefore 記録消去前総計レコード数 
-
-                //データが取得出来ていれば
-                if (GetData_flag == true)
-                {
-                    Cnt = temprDataList.Count;
-                    if (Cnt != 0)
-                    {
-                        // Both lists are reversed together so each temperature stays paired with
-                        // its humidity. CalcRecStartTime counts back from the last record in this
-                        // order.
-                        temprDataList.Reverse();
-                        humiDataList.Reverse();
-
-                        CalcRecStartTime();
-                        string filename = st.ToString("yyyyMMdd_HHmmss");
-                        filename = filename + ".trx";
-                        Define def = new Define();
-
-                        string savefile = def.RetDownloadDirectory(_remoteName);
-                        if (!System.IO.Directory.Exists(savefile))
-                        {
-                            System.IO.Directory.CreateDirectory(savefile);
-                        }
-
-                        //保存
-                        savefile = savefile + filename;
-
-                        if (MakeTrxFile(savefile) == true)
-                        {
-                            mk_filename.Add(savefile);
-                        }
-                    }
-
-                    break;
-                }
-
-                nDownload--;
-            }
-
-            Form_First.communicating_flag = false;
-            Form_First.gmutex.ReleaseMutex();
         }
 
         /// <summary>

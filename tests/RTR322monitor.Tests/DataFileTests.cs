@@ -67,14 +67,31 @@ namespace Tests
             }
         }
 
-        private static string WriteTrx(string name, DateTime start, int count)
+        [Fact]
+        public void ADownloadThatCannotBeSavedIsReportedAndFreesTheDongle()
+        {
+            using (new MonitorFixture())
+            using (new Form_First())
+            {
+                // a file stands where Room's folder would be made
+                Directory.CreateDirectory(new Define()._dataPath);
+                File.WriteAllText(new Define()._dataPath + "Room", "");
+                DownLoadDataInfo download = Download("Room", true);
+                Assert.Empty(download.mk_filename);
+                Assert.EndsWith("Room: Failure", Form_First.res_str);
+                Assert.True(Form_First.gmutex.WaitOne(0));
+                Form_First.gmutex.ReleaseMutex();
+            }
+        }
+
+        private static string WriteTrx(string name, DateTime start, int count, ushort humid = 1500)
         {
             var header = new DllWrapper.CGetR5Header_Data { Interval = 600, RecStartTime = DownLoadDataInfo.gettimet_RecStartTime(start.ToUniversalTime()) };
             byte[] data = new byte[count * 4];
             for (int i = 0; i < count; i++)
             {
                 BitConverter.GetBytes((ushort)(1200 + i)).CopyTo(data, i * 4);
-                BitConverter.GetBytes((ushort)1500).CopyTo(data, i * 4 + 2);
+                BitConverter.GetBytes(humid).CopyTo(data, i * 4 + 2);
             }
             string file = Path.Combine(Path.GetTempPath(), name);
             Assert.True(DllWrapper.CFileTrx_CS1.SaveTrxFileFromBuffer(file.ToCharArray(), header, data, false));
@@ -100,8 +117,26 @@ namespace Tests
                     Assert.Equal(15, graph.chart1.Series[0].Points.Count);
                     Assert.Equal(15, other.xP.Count);
                 }
-                File.Delete(older);
-                File.Delete(newer);
+
+                // a file with no readings opens, and a file added to it is drawn; readings out of
+                // range (a missing humidity sensor) stay off the chart and out of the statistics
+                string empty = WriteTrx("merge-c.trx", t0, 0);
+                string noHumidity = WriteTrx("merge-d.trx", t0.AddMinutes(150), 3, Define.errValue);
+                using (Form_Graph graph = new Form_Graph { fullFileName = empty })
+                {
+                    graph.Show();
+                    Assert.Empty(graph.xP);
+                    graph.fullFileName = newer;
+                    graph.Form_Graph_Add();
+                    graph.fullFileName = noHumidity;
+                    graph.Form_Graph_Add();
+                    Assert.Equal(18, graph.chart1.Series[0].Points.Count);
+                    Assert.Equal(15, graph.chart1.Series[1].Points.Count);
+                    Assert.Equal("15", graph.chart1.Legends[1].CustomItems[1].Cells[5].Text);
+                    Assert.Equal("50", graph.chart1.Legends[1].CustomItems[1].Cells[2].Text);
+                }
+                foreach (string file in new[] { older, newer, empty, noHumidity })
+                    File.Delete(file);
             }
         }
 
