@@ -210,32 +210,6 @@ namespace RTR322monitor
             TRXDataToBuf(fullFileName, opFlag, ref DtCnt, ref StartDT);
             xP = f; yP = g; yP2 = h;
 
-            for (int i = 0; i < DtCnt; i++)
-            {
-                if (Form_First.tempUnit)
-                {
-                    if ((yP[i] > -10) && (yP[i] < 60))
-                    {
-                        chart1.Series[0].Points.AddXY(xP[i], yP[i]);
-                        p1.Add(yP[i]);
-                    }
-                }
-                else 
-                {
-                    if ((yP[i] > 14) && (yP[i] < 140))
-                    {
-                        chart1.Series[0].Points.AddXY(xP[i], yP[i]);
-                        p1.Add(yP[i]);
-                    }
-                }
-                if ((yP2[i] >= 0) && (yP2[i] <= 99))
-                {
-                    chart1.Series[1].Points.AddXY(xP[i], yP2[i]);
-                    p2.Add(yP2[i]);
-                }
-
-            }
-
             // Merges the newly read points into the earlier set by time. A timestamp equal to one
             // already present is skipped, so an overlapping file adds no duplicate points.
             // Inserting shifts later elements, which is why j is bumped after an insert.
