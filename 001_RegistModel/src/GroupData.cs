@@ -183,7 +183,7 @@ namespace RegistModel
             }
             else if (IsNameMaxLength(GroupName) == false)
             {
-                return Strings.Regist_Lenght_Error;
+                return Strings.Regist_Length_Error;
             }
             else if (IsNameSystemData(GroupName))
             {

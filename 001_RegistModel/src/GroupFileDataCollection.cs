@@ -48,14 +48,11 @@ namespace RegistModel
         public int SearchGroupRemoteCount(int groupID)
         {
             // Returns 0 when no group has this ID.
-            int count = 0;
             GroupData temp = SearchGroupData(groupID);
             if (temp == null)
-                return count;
-            else
-                count = temp.Group_RemoteCount;
+                return 0;
 
-            return count;
+            return temp.Group_RemoteCount;
         }
 
         /// <summary>

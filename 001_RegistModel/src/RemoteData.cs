@@ -217,7 +217,7 @@ namespace RegistModel
             }
             else if (IsNameMaxLength(Name) == false)
             { 
-                return Strings.Regist_Lenght_Error;
+                return Strings.Regist_Length_Error;
             }
             else if (IsNameSystemData(Name))
             {

@@ -25,14 +25,12 @@ namespace RegistModel
         public byte GetRemoteAddrID(string name)
         {
             // The first remote whose name is exactly equal wins.
-            byte addrID;
             foreach (RemoteData data in this)
             {
                 if (data.Name == name)
                 {
                     // Convert.ToByte throws OverflowException for an AddrID outside 0 to 255.
-                    addrID = Convert.ToByte(data.Data.AddrID);
-                    return addrID;
+                    return Convert.ToByte(data.Data.AddrID);
                 }
             }
  

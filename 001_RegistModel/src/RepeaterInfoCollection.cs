@@ -25,14 +25,12 @@ namespace RegistModel
         /// <param name="name">Repeater name</param>
         public byte GetRepeaterAddrID(string name)
         {
-            byte addrID;
             foreach (RepeaterData data in this)
             {
                 if (data.Name == name)
                 {
                     // Throws OverflowException when AddrID is outside 0 to 255.
-                    addrID = Convert.ToByte(data.Data.AddrID);
-                    return addrID;
+                    return Convert.ToByte(data.Data.AddrID);
                 }
             }
 

@@ -56,9 +56,9 @@ namespace RegistModel.Properties {
             }
         }
         
-        internal static string Regist_Lenght_Error {
+        internal static string Regist_Length_Error {
             get {
-                return ResourceManager.GetString("Regist_Lenght_Error", resourceCulture);
+                return ResourceManager.GetString("Regist_Length_Error", resourceCulture);
             }
         }
         
