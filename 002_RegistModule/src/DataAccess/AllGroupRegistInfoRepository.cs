@@ -396,7 +396,7 @@ namespace RegistModule.DataAccess
         public void DeleteTabViewModel(int groupID)
         {
             this.DeleteRegistTabViewModel(groupID);
-            this.DeleteDetalTabViewModel(groupID);
+            this.DeleteDetailTabViewModel(groupID);
 
             foreach (GroupData groupData in this._regRep.GroupDatas)
             {
@@ -477,9 +477,9 @@ namespace RegistModule.DataAccess
                     DataInfo dataInfo = new DataInfo()
                     {
                         SerialID = SerialID,
-                        GroupID = (int)GroupID,
-                        AddrID = (int)address,
-                        FreqID = (int)FreqID
+                        GroupID = GroupID,
+                        AddrID = address,
+                        FreqID = FreqID
                     };
 
                     parentInfo.Data = dataInfo;
@@ -587,7 +587,7 @@ namespace RegistModule.DataAccess
             }
         }
 
-        private void DeleteDetalTabViewModel(int groupID)
+        private void DeleteDetailTabViewModel(int groupID)
         {
             foreach (DetailTabViewModel dtailTab in this._detailTabListVM.DetailTabCL)
             {
@@ -694,16 +694,16 @@ namespace RegistModule.DataAccess
     
         /// <summary>
         /// Frequency index j counts as used when some group's FreqID equals j. The value added to
-        /// the list is test[j], not j. If every index is used, the full valid list is returned, so
+        /// the list is validFreqList[j], not j. If every index is used, the full valid list is returned, so
         /// the result is never empty while the valid list has entries.
         /// </summary>
         private ArrayList MakeArray_FreqID()
         {
             ArrayList freqlist = new ArrayList();
-            int[] test = Define.GetValidFreqList();
+            int[] validFreqList = Define.GetValidFreqList();
 
             bool check = false;
-            for (int j = 0; j < test.Length; j++)
+            for (int j = 0; j < validFreqList.Length; j++)
             {
                 foreach (GroupData groupData in this._regRep.GroupDatas)
                 {
@@ -715,16 +715,16 @@ namespace RegistModule.DataAccess
                 }
                 if (check == false)
                 {
-                    freqlist.Add(test[j]);
+                    freqlist.Add(validFreqList[j]);
                 }
                 check = false;
             }
 
             if (freqlist.Count == 0)
             {
-                for (int j2 = 0; j2 < test.Length; j2++)
+                for (int j2 = 0; j2 < validFreqList.Length; j2++)
                 {
-                    freqlist.Add(test[(int)j2]);
+                    freqlist.Add(validFreqList[j2]);
                 }
             }
             return freqlist;

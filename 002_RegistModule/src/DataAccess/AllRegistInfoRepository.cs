@@ -52,7 +52,7 @@ namespace RegistModule.DataAccess
         #endregion
 
         #region イベント
-        private EventHandler<ConnectInfoUpdateEventArgs> al;
+        private EventHandler<ConnectInfoUpdateEventArgs> _connectInfoUpdate;
 
         /// <summary>
         /// Handlers are added and removed under a lock on this instance, so subscribing from
@@ -63,12 +63,12 @@ namespace RegistModule.DataAccess
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                al += value;
+                _connectInfoUpdate += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                al -= value;
+                _connectInfoUpdate -= value;
             }
         }
         #endregion
@@ -660,7 +660,7 @@ namespace RegistModule.DataAccess
         public void ConnectInfoUpdateEvent(Connect_Remote connectRemote)
         {
             // Handlers run on the calling thread. Nothing is raised when no handler is attached.
-            this.al?.Invoke(this, new ConnectInfoUpdateEventArgs(connectRemote));
+            this._connectInfoUpdate?.Invoke(this, new ConnectInfoUpdateEventArgs(connectRemote));
         }
         #endregion
 
