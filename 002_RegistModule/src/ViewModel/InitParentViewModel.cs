@@ -100,11 +100,11 @@ namespace RegistModule.ViewModel
             mut.WaitOne();
           
 
-            bool inirst;
+            bool initResult;
             if (nflag)
             {
                 //削除してパラメータを初期化
-                 inirst = _allginfo.DeleteParent();
+                 initResult = _allginfo.DeleteParent();
             }
             else
             {
@@ -112,10 +112,10 @@ namespace RegistModule.ViewModel
                 MessageBox.Show(Messages.Connect_Dongle, Strings.DefDeleteParent, MessageBoxButton.OK,
                                 MessageBoxImage.Information);
                 // The message is shown and acknowledged before InitParent runs.
-                inirst = _allginfo.InitParent();
+                initResult = _allginfo.InitParent();
             }
 
-            if (inirst)
+            if (initResult)
             {
                 MessageBox.Show(Messages.InitParent_End, Strings.DefDeleteParent, MessageBoxButton.OK,
                                     MessageBoxImage.Information);
