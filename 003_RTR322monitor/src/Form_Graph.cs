@@ -390,10 +390,8 @@ namespace RTR322monitor
 
                         // The humidity block starts after the temperature block, rounded up to a
                         // 16-byte boundary: for 100 readings, (200 + 15) / 16 = 13 in integer
-                        // division, so humidity starts 13 * 16 = 208 bytes past offset 768. The
-                        // Math.Floor changes nothing because the division is already integral.
-                        decimal ds1 = Math.Floor((decimal)((DtCnt * 2 + 15) / 16));
-                        Array.Copy(buf, (bSta2 * 3) + (i * 2) + ((int)ds1 * 16), b3, 0, 2);
+                        // division, so humidity starts 13 * 16 = 208 bytes past offset 768.
+                        Array.Copy(buf, (bSta2 * 3) + (i * 2) + ((DtCnt * 2 + 15) / 16 * 16), b3, 0, 2);
                         dp2[i] = BitConverter.ToUInt16(b3, 0);
                     }
 

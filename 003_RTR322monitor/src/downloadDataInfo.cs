@@ -296,7 +296,7 @@ namespace RTR322monitor
                                 }
                                 // Number of records since the last success, rounded up. At a 600 s
                                 // interval, 7,250 s elapsed gives ceil(12.08) = 13.
-                                int countBef = (int)System.Math.Ceiling((double)(DateTime.Now - last_success).TotalSeconds / (double)recInterval);
+                                int countBef = (int)System.Math.Ceiling((DateTime.Now - last_success).TotalSeconds / recInterval);
                                 //------------------------------
                                 bool dst1 = false;
                                 bool dst2 = false;
