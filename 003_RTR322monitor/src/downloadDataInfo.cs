@@ -35,7 +35,7 @@ namespace RTR322monitor
 
         public List<ushort> temprDataList = new List<ushort>();
         public List<ushort> humiDataList = new List<ushort>();
-        private int n;
+        private int cnt;
 
         public uint SecCountFromLastData = 0;
 
@@ -242,8 +242,8 @@ namespace RTR322monitor
 
         public int Cnt
         {
-            get { return n; }
-            set { n = value; }
+            get { return cnt; }
+            set { cnt = value; }
         }
 
         /// <summary>
