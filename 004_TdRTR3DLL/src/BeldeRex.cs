@@ -317,8 +317,7 @@ namespace TdRTR3DLL
         public bool DongleReset()
         {
             // The reset reports only success or failure; no error code is fetched.
-            bool ret = _wdll.MyTdWaterSp_HardwareResetDongle_USB();
-            return ret;
+            return _wdll.MyTdWaterSp_HardwareResetDongle_USB();
         }
 
         /// <summary>
