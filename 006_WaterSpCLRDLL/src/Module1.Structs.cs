@@ -30,28 +30,28 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct Cmd_WriteConfig_Send { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct Cmd_ReadConfig_Recv { }
 // Route header (84 bytes) + body:
-[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct l { }
-[StructLayout(LayoutKind.Sequential, Size = 168)] internal struct m { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct n { }
-[StructLayout(LayoutKind.Sequential, Size = 724)] internal struct o { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct p { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct q { }
-[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct r { }
-[StructLayout(LayoutKind.Sequential, Size = 716)] internal struct s { }
-[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct u { }
-[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct v { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct w { }
-[StructLayout(LayoutKind.Sequential, Size = 580)] internal struct x { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct y { }
-[StructLayout(LayoutKind.Sequential, Size = 576)] internal struct z { }
-[StructLayout(LayoutKind.Sequential, Size = 100)] internal struct aa { }
-[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct ab { }
-[StructLayout(LayoutKind.Sequential, Size = 584)] internal struct ac { }
-[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct ad { }
-[StructLayout(LayoutKind.Sequential, Size = 588)] internal struct ae { }
-[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct af { }
-[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct ag { }
-[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct ah { }
+[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct RouteDummy { }
+[StructLayout(LayoutKind.Sequential, Size = 168)] internal struct RouteRegistInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteDeviceInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 724)] internal struct RouteRssiInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteSetTime { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteGetTime { }
+[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct RouteOpenBulb { }
+[StructLayout(LayoutKind.Sequential, Size = 716)] internal struct RouteSetSprinklerInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct RouteGetSprinklerInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct RouteGetRecState { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteSprinklerLoggingSend { }
+[StructLayout(LayoutKind.Sequential, Size = 580)] internal struct RouteSprinklerLoggingRecv { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteRHLoggingSend { }
+[StructLayout(LayoutKind.Sequential, Size = 576)] internal struct RouteRHLoggingRecv { }
+[StructLayout(LayoutKind.Sequential, Size = 100)] internal struct RouteCurrentData { }
+[StructLayout(LayoutKind.Sequential, Size = 96)] internal struct RouteLogging320Send { }
+[StructLayout(LayoutKind.Sequential, Size = 584)] internal struct RouteLogging320Recv { }
+[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct RouteReadDataAddrSend { }
+[StructLayout(LayoutKind.Sequential, Size = 588)] internal struct RouteReadDataAddrRecv { }
+[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct RouteWriteConfig { }
+[StructLayout(LayoutKind.Sequential, Size = 88)] internal struct RouteReadConfigSend { }
+[StructLayout(LayoutKind.Sequential, Size = 116)] internal struct RouteReadConfigRecv { }
 
 internal partial class Module1
 {
@@ -59,7 +59,7 @@ internal partial class Module1
 	/// The initialisers of the command bodies that hold arrays: the header is cleared, then each
 	/// element is initialised (62 sprinkler infos, 60 sprinkler records, 120 RH or 320 records).
 	/// </summary>
-	internal unsafe static Cmd_SetSprinklerInfo* jz(Cmd_SetSprinklerInfo* data)
+	internal unsafe static Cmd_SetSprinklerInfo* InitSetSprinklerInfo(Cmd_SetSprinklerInfo* data)
 	{
 		Module1.memset(data, 0, 12U);
 		for (int i = 0; i < 62; i++)
@@ -67,7 +67,7 @@ internal partial class Module1
 		return data;
 	}
 
-	internal unsafe static Cmd_GetSprinklerLoggingData_Recv* jn(Cmd_GetSprinklerLoggingData_Recv* data)
+	internal unsafe static Cmd_GetSprinklerLoggingData_Recv* InitSprinklerLoggingRecv(Cmd_GetSprinklerLoggingData_Recv* data)
 	{
 		Module1.memset(data, 0, 16U);
 		for (int i = 0; i < 60; i++)
@@ -75,7 +75,7 @@ internal partial class Module1
 		return data;
 	}
 
-	internal unsafe static Cmd_GetRHLoggingData_Recv* jj(Cmd_GetRHLoggingData_Recv* data)
+	internal unsafe static Cmd_GetRHLoggingData_Recv* InitRHLoggingRecv(Cmd_GetRHLoggingData_Recv* data)
 	{
 		Module1.memset(data, 0, 12U);
 		for (int i = 0; i < 120; i++)
@@ -83,7 +83,7 @@ internal partial class Module1
 		return data;
 	}
 
-	internal unsafe static Cmd_GetLoggingData_320_Recv* jc(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static Cmd_GetLoggingData_320_Recv* InitLogging320Recv(Cmd_GetLoggingData_320_Recv* data)
 	{
 		Module1.memset(data, 0, 20U);
 		for (int i = 0; i < 120; i++)

@@ -12,13 +12,13 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetConfig_USB(ag* request, ah* response);
+	public static extern unsafe bool TdWaterSp_GetConfig_USB(RouteReadConfigSend* request, RouteReadConfigRecv* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_SetConfig_USB(af* request, l* response);
+	public static extern unsafe bool TdWaterSp_SetConfig_USB(RouteWriteConfig* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -30,25 +30,25 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_ReadDataAddr_USB(ad* request, ae* response);
+	public static extern unsafe bool TdWaterSp_ReadDataAddr_USB(RouteReadDataAddrSend* request, RouteReadDataAddrRecv* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetLoggingAllData_320_USB(ab* request, ac** response);
+	public static extern unsafe bool TdWaterSp_GetLoggingAllData_320_USB(RouteLogging320Send* request, RouteLogging320Recv** response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetLoggingData_320_USB(ab* request, ac* response);
+	public static extern unsafe bool TdWaterSp_GetLoggingData_320_USB(RouteLogging320Send* request, RouteLogging320Recv* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetCurrentData_320_USB(l* request, aa* response);
+	public static extern unsafe bool TdWaterSp_GetCurrentData_320_USB(RouteDummy* request, RouteCurrentData* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -59,97 +59,97 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetRHLoggingAllData_USB(y* request, z** response);
+	public static extern unsafe bool TdWaterSp_GetRHLoggingAllData_USB(RouteRHLoggingSend* request, RouteRHLoggingRecv** response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetRHLoggingData_USB(y* request, z* response);
+	public static extern unsafe bool TdWaterSp_GetRHLoggingData_USB(RouteRHLoggingSend* request, RouteRHLoggingRecv* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingAllData_USB(w* request, x** response);
+	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingAllData_USB(RouteSprinklerLoggingSend* request, RouteSprinklerLoggingRecv** response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingData_USB(w* request, x* response);
+	public static extern unsafe bool TdWaterSp_GetSprinklerLoggingData_USB(RouteSprinklerLoggingSend* request, RouteSprinklerLoggingRecv* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetRecState_USB(l* request, v* response);
+	public static extern unsafe bool TdWaterSp_GetRecState_USB(RouteDummy* request, RouteGetRecState* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetSprinklerInfo_USB(u* request, s* response);
+	public static extern unsafe bool TdWaterSp_GetSprinklerInfo_USB(RouteGetSprinklerInfo* request, RouteSetSprinklerInfo* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_SetSprinklerInfo_USB(s* request, l* response);
+	public static extern unsafe bool TdWaterSp_SetSprinklerInfo_USB(RouteSetSprinklerInfo* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_CloseBulb_USB(l* request, l* response);
+	public static extern unsafe bool TdWaterSp_CloseBulb_USB(RouteDummy* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_OpenBulb_USB(r* request, l* response);
+	public static extern unsafe bool TdWaterSp_OpenBulb_USB(RouteOpenBulb* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetTime_USB(l* request, q* response);
+	public static extern unsafe bool TdWaterSp_GetTime_USB(RouteDummy* request, RouteGetTime* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_SetTime_USB(p* request, l* response);
+	public static extern unsafe bool TdWaterSp_SetTime_USB(RouteSetTime* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetRSSIInfo_USB(l* request, o* response);
+	public static extern unsafe bool TdWaterSp_GetRSSIInfo_USB(RouteDummy* request, RouteRssiInfo* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_SetDeviceInfo_USB(m* request, l* response);
+	public static extern unsafe bool TdWaterSp_SetDeviceInfo_USB(RouteRegistInfo* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetDeviceInfo_USB(l* request, n* response);
+	public static extern unsafe bool TdWaterSp_GetDeviceInfo_USB(RouteDummy* request, RouteDeviceInfo* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_SetDongleDeviceInfo_USB(m* request, l* response);
+	public static extern unsafe bool TdWaterSp_SetDongleDeviceInfo_USB(RouteRegistInfo* request, RouteDummy* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool TdWaterSp_GetDongleDeviceInfo_USB(l* request, m* response);
+	public static extern unsafe bool TdWaterSp_GetDongleDeviceInfo_USB(RouteDummy* request, RouteRegistInfo* response);
 
 	[DllImport("TdWaterSp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -194,216 +194,216 @@ internal partial class Module1
 	/// Each InitRoute* helper starts the shared 84-byte header and then starts the command body at
 	/// offset 84. Changing the header size means changing every one of these helpers together.
 	/// </summary>
-	internal unsafe static l* InitRouteDummy(l* data)
+	internal unsafe static RouteDummy* InitRouteDummy(RouteDummy* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitDummy((DummyClass*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static m* InitRouteRegistInfo(m* data)
+	internal unsafe static RouteRegistInfo* InitRouteRegistInfo(RouteRegistInfo* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static n* InitRouteDeviceInfo(n* data)
+	internal unsafe static RouteDeviceInfo* InitRouteDeviceInfo(RouteDeviceInfo* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitDeviceInfo((DeviceInfoComData*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static o* InitRouteRssiInfo(o* data)
+	internal unsafe static RouteRssiInfo* InitRouteRssiInfo(RouteRssiInfo* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitRssiInfo((RSSIInfoComData*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static p* InitRouteSetTime(p* data)
+	internal unsafe static RouteSetTime* InitRouteSetTime(RouteSetTime* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitSetTime((Cmd_SetTime*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static q* InitRouteGetTime(q* data)
+	internal unsafe static RouteGetTime* InitRouteGetTime(RouteGetTime* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitGetTime((Cmd_GetTime*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static r* InitRouteOpenBulb(r* data)
+	internal unsafe static RouteOpenBulb* InitRouteOpenBulb(RouteOpenBulb* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitOpenBulb((Cmd_OpenBulb*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static s* InitRouteSetSprinklerInfo(s* data)
+	internal unsafe static RouteSetSprinklerInfo* InitRouteSetSprinklerInfo(RouteSetSprinklerInfo* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
-		Module1.jz((Cmd_SetSprinklerInfo*)((byte*)data + 84));
+		Module1.InitSetSprinklerInfo((Cmd_SetSprinklerInfo*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static u* InitRouteGetSprinklerInfo(u* data)
+	internal unsafe static RouteGetSprinklerInfo* InitRouteGetSprinklerInfo(RouteGetSprinklerInfo* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitSprinklerInfoSend((Cmd_GetSprinklerInfo_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static v* InitRouteGetRecState(v* data)
+	internal unsafe static RouteGetRecState* InitRouteGetRecState(RouteGetRecState* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitRecState((Cmd_GetRecState*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static w* InitRouteSprinklerLoggingSend(w* data)
+	internal unsafe static RouteSprinklerLoggingSend* InitRouteSprinklerLoggingSend(RouteSprinklerLoggingSend* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitSprinklerLoggingSend((Cmd_GetSprinklerLoggingData_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static x* InitRouteSprinklerLoggingRecv(x* data)
+	internal unsafe static RouteSprinklerLoggingRecv* InitRouteSprinklerLoggingRecv(RouteSprinklerLoggingRecv* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
-		Module1.jn((Cmd_GetSprinklerLoggingData_Recv*)((byte*)data + 84));
+		Module1.InitSprinklerLoggingRecv((Cmd_GetSprinklerLoggingData_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static y* InitRouteRHLoggingSend(y* data)
+	internal unsafe static RouteRHLoggingSend* InitRouteRHLoggingSend(RouteRHLoggingSend* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitRHLoggingSend((Cmd_GetRHLoggingData_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static z* InitRouteRHLoggingRecv(z* data)
+	internal unsafe static RouteRHLoggingRecv* InitRouteRHLoggingRecv(RouteRHLoggingRecv* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
-		Module1.jj((Cmd_GetRHLoggingData_Recv*)((byte*)data + 84));
+		Module1.InitRHLoggingRecv((Cmd_GetRHLoggingData_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static aa* InitRouteCurrentData(aa* data)
+	internal unsafe static RouteCurrentData* InitRouteCurrentData(RouteCurrentData* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitCurrentDataRecv((Cmd_GetCurrentData_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ab* InitRouteLogging320Send(ab* data)
+	internal unsafe static RouteLogging320Send* InitRouteLogging320Send(RouteLogging320Send* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitLogging320Send((Cmd_GetLoggingData_320_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ac* InitRouteLogging320Recv(ac* data)
+	internal unsafe static RouteLogging320Recv* InitRouteLogging320Recv(RouteLogging320Recv* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
-		Module1.jc((Cmd_GetLoggingData_320_Recv*)((byte*)data + 84));
+		Module1.InitLogging320Recv((Cmd_GetLoggingData_320_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ad* InitRouteReadDataAddrSend(ad* data)
+	internal unsafe static RouteReadDataAddrSend* InitRouteReadDataAddrSend(RouteReadDataAddrSend* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitReadDataAddrSend((Cmd_ReadDataAddr_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ae* InitRouteReadDataAddrRecv(ae* data)
+	internal unsafe static RouteReadDataAddrRecv* InitRouteReadDataAddrRecv(RouteReadDataAddrRecv* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitReadDataAddrRecv((Cmd_ReadDataAddr_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static af* InitRouteWriteConfig(af* data)
+	internal unsafe static RouteWriteConfig* InitRouteWriteConfig(RouteWriteConfig* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitWriteConfigSend((Cmd_WriteConfig_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ag* InitRouteReadConfigSend(ag* data)
+	internal unsafe static RouteReadConfigSend* InitRouteReadConfigSend(RouteReadConfigSend* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitReadConfigSend((Cmd_ReadConfig_Send*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static ah* InitRouteReadConfigRecv(ah* data)
+	internal unsafe static RouteReadConfigRecv* InitRouteReadConfigRecv(RouteReadConfigRecv* data)
 	{
 		Module1.InitRegistRouteInfo((RegistRouteInfo*)data);
 		Module1.InitReadConfigRecv((Cmd_ReadConfig_Recv*)((byte*)data + 84));
 		return data;
 	}
 
-	internal unsafe static void SetRoute(l* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteDummy* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(m* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteRegistInfo* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(p* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteSetTime* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(r* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteOpenBulb* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(s* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteSetSprinklerInfo* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(u* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteGetSprinklerInfo* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(w* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteSprinklerLoggingSend* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(y* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteRHLoggingSend* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(ab* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteLogging320Send* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(ad* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteReadDataAddrSend* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(af* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteWriteConfig* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}
 
-	internal unsafe static void SetRoute(ag* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
+	internal unsafe static void SetRoute(RouteReadConfigSend* data, ushort groupID, ushort channelID, int hopLength, byte* deviceRoute)
 	{
 		Module1.SetRoute((RegistRouteInfo*)data, groupID, channelID, hopLength, deviceRoute);
 	}

@@ -12,8 +12,8 @@ namespace WaterSpCLRDLL
     {
         public unsafe bool MyTdWaterSp_GetDongleDeviceInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<RegistRouteInfo_CLI> recv)
         {
-            l* request = InitRouteDummy((l*)@new(88u));
-            m* response = InitRouteRegistInfo((m*)@new(168u));
+            RouteDummy* request = InitRouteDummy((RouteDummy*)@new(88u));
+            RouteRegistInfo* response = InitRouteRegistInfo((RouteRegistInfo*)@new(168u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             bool result = TdWaterSp_GetDongleDeviceInfo_USB(request, response);
             if (result)
@@ -31,8 +31,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_SetDongleDeviceInfo_USB(AllComData_CLI<RegistRouteInfo_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
         {
-            m* request = InitRouteRegistInfo((m*)@new(168u));
-            l* response = InitRouteDummy((l*)@new(88u));
+            RouteRegistInfo* request = InitRouteRegistInfo((RouteRegistInfo*)@new(168u));
+            RouteDummy* response = InitRouteDummy((RouteDummy*)@new(88u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             SetIds((RegistRouteInfo*)((byte*)request + 84), send.cmdData);
             bool result = TdWaterSp_SetDongleDeviceInfo_USB(request, response);
@@ -43,8 +43,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_GetDeviceInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<DeviceInfoComData_CLI> recv)
         {
-            l* request = InitRouteDummy((l*)@new(88u));
-            n* response = InitRouteDeviceInfo((n*)@new(96u));
+            RouteDummy* request = InitRouteDummy((RouteDummy*)@new(88u));
+            RouteDeviceInfo* response = InitRouteDeviceInfo((RouteDeviceInfo*)@new(96u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             bool result = TdWaterSp_GetDeviceInfo_USB(request, response);
             if (result)
@@ -62,8 +62,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_SetDeviceInfo_USB(AllComData_CLI<RegistRouteInfo_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
         {
-            m* request = InitRouteRegistInfo((m*)@new(168u));
-            l* response = InitRouteDummy((l*)@new(88u));
+            RouteRegistInfo* request = InitRouteRegistInfo((RouteRegistInfo*)@new(168u));
+            RouteDummy* response = InitRouteDummy((RouteDummy*)@new(88u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             SetIds((RegistRouteInfo*)((byte*)request + 84), send.cmdData);
             bool result = TdWaterSp_SetDeviceInfo_USB(request, response);
@@ -74,8 +74,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_GetRSSIInfo_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<RSSIInfoComData_CLI> recv)
         {
-            l* request = InitRouteDummy((l*)@new(88u));
-            o* response = InitRouteRssiInfo((o*)@new(724u));
+            RouteDummy* request = InitRouteDummy((RouteDummy*)@new(88u));
+            RouteRssiInfo* response = InitRouteRssiInfo((RouteRssiInfo*)@new(724u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             bool result = TdWaterSp_GetRSSIInfo_USB(request, response);
             if (result)
@@ -92,8 +92,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_GetCurrentData_320_USB(AllComData_CLI<DummyClass_CLI> send, AllComData_CLI<Cmd_GetCurrentData_Recv_CLI> recv)
         {
-            l* request = InitRouteDummy((l*)@new(88u));
-            aa* response = InitRouteCurrentData((aa*)@new(100u));
+            RouteDummy* request = InitRouteDummy((RouteDummy*)@new(88u));
+            RouteCurrentData* response = InitRouteCurrentData((RouteCurrentData*)@new(100u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             bool result = TdWaterSp_GetCurrentData_320_USB(request, response);
             if (result)
@@ -117,16 +117,16 @@ namespace WaterSpCLRDLL
         /// </summary>
         public unsafe bool MyTdWaterSp_GetLoggingAllData_320_USB(AllComData_CLI<Cmd_GetLoggingData_320_Send_CLI> send, AllComData_CLI<Cmd_GetLoggingData_320_Recv_CLI>[] recv)
         {
-            ab* request = InitRouteLogging320Send((ab*)@new(96u));
+            RouteLogging320Send* request = InitRouteLogging320Send((RouteLogging320Send*)@new(96u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             Cmd_GetLoggingData_320_Send* sendBody = (Cmd_GetLoggingData_320_Send*)((byte*)request + 84);
             SetLogging320BasePos(sendBody, send.cmdData.GetBasePos());
             SetLogging320StartPos(sendBody, send.cmdData.GetStartPos());
             SetLogging320Count(sendBody, send.cmdData.GetCount());
-            ac** response = (ac**)@new((uint)(IntPtr.Size * recv.Length));
+            RouteLogging320Recv** response = (RouteLogging320Recv**)@new((uint)(IntPtr.Size * recv.Length));
             for (int j = 0; j < recv.Length; j++)
             {
-                response[j] = InitRouteLogging320Recv((ac*)@new(584u));
+                response[j] = InitRouteLogging320Recv((RouteLogging320Recv*)@new(584u));
             }
             bool result = TdWaterSp_GetLoggingAllData_320_USB(request, response);
             for (int j = 0; j < recv.Length; j++)
@@ -157,8 +157,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_SetConfig_USB(AllComData_CLI<Cmd_WriteConfig_Send_CLI> send, AllComData_CLI<DummyClass_CLI> recv)
         {
-            af* request = InitRouteWriteConfig((af*)@new(116u));
-            l* response = InitRouteDummy((l*)@new(88u));
+            RouteWriteConfig* request = InitRouteWriteConfig((RouteWriteConfig*)@new(116u));
+            RouteDummy* response = InitRouteDummy((RouteDummy*)@new(88u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             fixed (byte* config = send.cmdData.GetConfigData())
             {
@@ -172,8 +172,8 @@ namespace WaterSpCLRDLL
 
         public unsafe bool MyTdWaterSp_GetConfig_USB(AllComData_CLI<Cmd_ReadConfig_Send_CLI> send, AllComData_CLI<Cmd_ReadConfig_Recv_CLI> recv)
         {
-            ag* request = InitRouteReadConfigSend((ag*)@new(88u));
-            ah* response = InitRouteReadConfigRecv((ah*)@new(116u));
+            RouteReadConfigSend* request = InitRouteReadConfigSend((RouteReadConfigSend*)@new(88u));
+            RouteReadConfigRecv* response = InitRouteReadConfigRecv((RouteReadConfigRecv*)@new(116u));
             SetSendRoute((RegistRouteInfo*)request, send.rRoute_CLI);
             Cmd_ReadConfig_Send* sendBody = (Cmd_ReadConfig_Send*)((byte*)request + 84);
             SetReadConfigNo(sendBody, send.cmdData.GetConfigNo());
