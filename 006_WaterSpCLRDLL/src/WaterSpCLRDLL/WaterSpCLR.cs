@@ -48,8 +48,7 @@ namespace WaterSpCLRDLL
 
         public int MyTdWaterSp_GetMyMaxHopCount()
         {
-            int result = TdWaterSp_GetMaxHopCount();
-            return result;
+            return TdWaterSp_GetMaxHopCount();
         }
 
         /// <summary>
@@ -62,14 +61,12 @@ namespace WaterSpCLRDLL
 
         public int MyTdWaterSp_GetMyMaxSprinklerCount()
         {
-            int result = TdWaterSp_GetMaxSprinklerCount();
-            return result;
+            return TdWaterSp_GetMaxSprinklerCount();
         }
 
         public int MyTdWaterSp_GetErrorState()
         {
-            int result = (int)TdWaterSp_GetErrorState();
-            return result;
+            return (int)TdWaterSp_GetErrorState();
         }
 
         /// <summary>
@@ -78,8 +75,7 @@ namespace WaterSpCLRDLL
         [return: MarshalAs(UnmanagedType.U1)]
         public bool MyTdWaterSp_HardwareResetDongle_USB()
         {
-            bool result = TdWaterSp_HardwareResetDongle_USB();
-            return result;
+            return TdWaterSp_HardwareResetDongle_USB();
         }
 
         /// <summary>
@@ -124,12 +120,12 @@ namespace WaterSpCLRDLL
         public static byte DefRHENDDATA = byte.MaxValue;
         public static byte DefRHMYENDDATA = 253;
         /// <summary>
-        /// Entries per sprinkler download. This must match the 60-slot loop in
+        /// Entries per sprinkler download, and the bound of the logData loop in
         /// Cmd_GetSprinklerLoggingData_Recv_CLI.
         /// </summary>
         public static int DefSPRONEDOWNLOAD_COUNT = 60;
         /// <summary>
-        /// Entries per RH download. This must match the 120-slot loops in the RH and 320 receive
+        /// Entries per RH download, and the bound of the logData loops in the RH and 320 receive
         /// classes.
         /// </summary>
         public static int DefRHONEDOWNLOAD_COUNT = 120;
@@ -144,7 +140,7 @@ namespace WaterSpCLRDLL
         public static uint DefSPRDOWNLOADMYEND_DATA = 4261281277u;
         public static ushort DefSPROPENBULBERR_DATA = 65520;
         /// <summary>
-        /// This count matches the 32-byte copy in Cmd_ReadConfig_Recv_CLI.GetReadData.
+        /// The number of bytes that Cmd_ReadConfig_Recv_CLI.GetReadData copies.
         /// </summary>
         public static int DefCONFIGDATA_COUNT = 32;
         /// <summary>
@@ -217,8 +213,7 @@ namespace WaterSpCLRDLL
 
             public uint GetSerialID()
             {
-                uint result = SerialID;
-                return result;
+                return SerialID;
             }
 
             public void SetSerialID(uint serialID)
@@ -228,8 +223,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetGroupID()
             {
-                ushort result = GroupID;
-                return result;
+                return GroupID;
             }
 
             public void SetGroupID(ushort groupID)
@@ -239,8 +233,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetAddrID()
             {
-                ushort result = AddrID;
-                return result;
+                return AddrID;
             }
 
             public void SetAddrID(ushort addrID)
@@ -250,8 +243,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetChannelID()
             {
-                ushort result = ChannelID;
-                return result;
+                return ChannelID;
             }
 
             public void SetChannelID(ushort channelID)
@@ -261,8 +253,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetDeviceID()
             {
-                ushort result = DeviceID;
-                return result;
+                return DeviceID;
             }
 
             public void SetDeviceID(ushort deviceID)
@@ -272,8 +263,7 @@ namespace WaterSpCLRDLL
 
             public int GetHopLength()
             {
-                int result = HopLength;
-                return result;
+                return HopLength;
             }
 
             /// <summary>
@@ -290,15 +280,13 @@ namespace WaterSpCLRDLL
             /// </summary>
             public byte[] GetDeviceRoute()
             {
-                byte[] result = DeviceRoute;
-                return result;
+                return DeviceRoute;
             }
 
             [return: MarshalAs(UnmanagedType.U1)]
             public bool GetUniqueStat()
             {
-                bool result = unique_stat;
-                return result;
+                return unique_stat;
             }
 
             /// <summary>
@@ -357,8 +345,7 @@ namespace WaterSpCLRDLL
 
             public uint GetSerialID()
             {
-                uint result = SerialID;
-                return result;
+                return SerialID;
             }
 
             public void SetSerialID(uint serialID)
@@ -368,8 +355,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetGroupID()
             {
-                ushort result = GroupID;
-                return result;
+                return GroupID;
             }
 
             public void SetGroupID(ushort groupID)
@@ -379,8 +365,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetAddrID()
             {
-                ushort result = AddrID;
-                return result;
+                return AddrID;
             }
 
             public void SetAddrID(ushort addrID)
@@ -390,8 +375,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetChannelID()
             {
-                ushort result = ChannelID;
-                return result;
+                return ChannelID;
             }
 
             public void SetChannelID(ushort channelID)
@@ -467,8 +451,7 @@ namespace WaterSpCLRDLL
 
             public ushort[] GetFrom()
             {
-                ushort[] result = From;
-                return result;
+                return From;
             }
 
             /// <summary>
@@ -485,8 +468,7 @@ namespace WaterSpCLRDLL
 
             public ushort[] GetTo()
             {
-                ushort[] result = To;
-                return result;
+                return To;
             }
 
             /// <summary>
@@ -502,8 +484,7 @@ namespace WaterSpCLRDLL
 
             public sbyte[] GetRssi()
             {
-                sbyte[] result = Rssi;
-                return result;
+                return Rssi;
             }
 
             /// <summary>
@@ -641,20 +622,17 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte* MemberToArray()
             {
-                byte* result = SerializeSetTime(cmd_SetTime);
-                return result;
+                return SerializeSetTime(cmd_SetTime);
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetSetTimeSize(cmd_SetTime);
-                return result;
+                return GetSetTimeSize(cmd_SetTime);
             }
 
             public uint GetSetTime()
             {
-                uint result = SetTime;
-                return result;
+                return SetTime;
             }
 
             public void SetSetTime(uint setTime)
@@ -664,8 +642,7 @@ namespace WaterSpCLRDLL
 
             public uint GetdiffTime()
             {
-                uint result = DiffTime;
-                return result;
+                return DiffTime;
             }
 
             public void SetDiffTime(uint diffTime)
@@ -675,8 +652,7 @@ namespace WaterSpCLRDLL
 
             public uint GetSmrTime()
             {
-                uint result = SmrTime;
-                return result;
+                return SmrTime;
             }
 
             public void SetSmrTime(uint smrTime)
@@ -729,8 +705,7 @@ namespace WaterSpCLRDLL
 
             public uint GetGetTime()
             {
-                uint result = GetTime;
-                return result;
+                return GetTime;
             }
 
             public void SetGetTime(uint getTime)
@@ -740,8 +715,7 @@ namespace WaterSpCLRDLL
 
             public uint GetDiffTime()
             {
-                uint result = DiffTime;
-                return result;
+                return DiffTime;
             }
 
             public void SetDiffTime(uint diffTime)
@@ -751,8 +725,7 @@ namespace WaterSpCLRDLL
 
             public uint GetSmrTime()
             {
-                uint result = SmrTime;
-                return result;
+                return SmrTime;
             }
 
             public void SetSmrTime(uint smrTime)
@@ -804,8 +777,7 @@ namespace WaterSpCLRDLL
 
             public uint GetCloseTime()
             {
-                uint result = CloseTime;
-                return result;
+                return CloseTime;
             }
 
             public void SetCloseTime(uint closeTime)
@@ -861,8 +833,7 @@ namespace WaterSpCLRDLL
 
             public unsafe int getSize()
             {
-                int result = GetOneSprinklerInfoSize(oneSprinklerInfo);
-                return result;
+                return GetOneSprinklerInfoSize(oneSprinklerInfo);
             }
 
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -931,20 +902,17 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte* MemberToArray()
             {
-                byte* result = SerializeSetSprinklerInfo(cmd_SetSprinklerInfo);
-                return result;
+                return SerializeSetSprinklerInfo(cmd_SetSprinklerInfo);
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetSetSprinklerInfoSize(cmd_SetSprinklerInfo);
-                return result;
+                return GetSetSprinklerInfoSize(cmd_SetSprinklerInfo);
             }
 
             public ushort GetOffset()
             {
-                ushort result = Offset;
-                return result;
+                return Offset;
             }
 
             public void SetOffset(ushort offset)
@@ -954,8 +922,7 @@ namespace WaterSpCLRDLL
 
             public int GetInfoCount()
             {
-                int result = InfoCount;
-                return result;
+                return InfoCount;
             }
 
             public void SetInfoCount(int infoCount)
@@ -1007,8 +974,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetSetNum()
             {
-                ushort result = SetNum;
-                return result;
+                return SetNum;
             }
 
             public void SetSetNum(ushort setNum)
@@ -1018,8 +984,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetSetCount()
             {
-                ushort result = SetCount;
-                return result;
+                return SetCount;
             }
 
             public void SetSetCount(ushort setCount)
@@ -1081,14 +1046,12 @@ namespace WaterSpCLRDLL
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = SerializeSprinklerInfoSend(cmd_GetSprinklerInfo_Send);
-                return result;
+                return SerializeSprinklerInfoSend(cmd_GetSprinklerInfo_Send);
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetSprinklerInfoSendSize(cmd_GetSprinklerInfo_Send);
-                return result;
+                return GetSprinklerInfoSendSize(cmd_GetSprinklerInfo_Send);
             }
 
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -1143,8 +1106,7 @@ namespace WaterSpCLRDLL
 
             public uint GetCrtTime_Clock()
             {
-                uint result = CrtTime_Clock;
-                return result;
+                return CrtTime_Clock;
             }
 
             public void SetCrtTime_Clock(uint crtTime_Clock)
@@ -1154,8 +1116,7 @@ namespace WaterSpCLRDLL
 
             public uint GetDiffTime()
             {
-                uint result = DiffTime;
-                return result;
+                return DiffTime;
             }
 
             public void SetDiffTime(uint diffTime)
@@ -1165,8 +1126,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetRhPos()
             {
-                ushort result = RhPos;
-                return result;
+                return RhPos;
             }
 
             public void SetRhPos(ushort rhPos)
@@ -1176,8 +1136,7 @@ namespace WaterSpCLRDLL
 
             public uint GetLastTime_rh()
             {
-                uint result = LastTime_rh;
-                return result;
+                return LastTime_rh;
             }
 
             public void SetLastTime_rh(uint lastTime_rh)
@@ -1187,8 +1146,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetRecInterval()
             {
-                ushort result = RecInterval;
-                return result;
+                return RecInterval;
             }
 
             public void SetRecInterval(ushort recInterval)
@@ -1198,8 +1156,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetSprinklerPos()
             {
-                ushort result = SprinklerPos;
-                return result;
+                return SprinklerPos;
             }
 
             public void SetSprinklerPos(ushort sprinklerPos)
@@ -1209,8 +1166,7 @@ namespace WaterSpCLRDLL
 
             public uint GetCrtTime_Progress()
             {
-                uint result = CrtTime_Progress;
-                return result;
+                return CrtTime_Progress;
             }
 
             public void SetCrtTime_Progress(uint crtTime_Progress)
@@ -1220,8 +1176,7 @@ namespace WaterSpCLRDLL
 
             public uint GetLastTime_sprinkler()
             {
-                uint result = LastTime_sprinkler;
-                return result;
+                return LastTime_sprinkler;
             }
 
             public void SetLastTime_sprinkler(uint lastTime_sprinkler)
@@ -1231,8 +1186,7 @@ namespace WaterSpCLRDLL
 
             public byte GetBattery_Remain()
             {
-                byte result = Battery_Remain;
-                return result;
+                return Battery_Remain;
             }
 
             public void SetBattery_Remain(byte battery_remain)
@@ -1286,20 +1240,17 @@ namespace WaterSpCLRDLL
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = SerializeSprinklerLoggingSend(cmd_GetSprinklerLoggingData_Send);
-                return result;
+                return SerializeSprinklerLoggingSend(cmd_GetSprinklerLoggingData_Send);
             }
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetSprinklerLoggingSendSize(cmd_GetSprinklerLoggingData_Send);
-                return result;
+                return GetSprinklerLoggingSendSize(cmd_GetSprinklerLoggingData_Send);
             }
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -1309,8 +1260,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -1320,8 +1270,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -1331,8 +1280,7 @@ namespace WaterSpCLRDLL
 
             public uint GetEndTime()
             {
-                uint result = EndTime;
-                return result;
+                return EndTime;
             }
 
             public void SetEndTime(uint endTime)
@@ -1429,10 +1377,8 @@ namespace WaterSpCLRDLL
                 }
                 if (logData != null)
                 {
-                    // The fixed bound 60 equals DefSPRONEDOWNLOAD_COUNT. If either changes, change
-                    // both, because logData must hold at least this many slots when it is not
-                    // null.
-                    for (int i = 0; i < 60; i++)
+                    // logData must hold at least DefSPRONEDOWNLOAD_COUNT slots when it is not null.
+                    for (int i = 0; i < DefSPRONEDOWNLOAD_COUNT; i++)
                     {
                         IDisposable iDisposable = logData[i];
                         if (iDisposable != null)
@@ -1447,8 +1393,7 @@ namespace WaterSpCLRDLL
 
             public uint GetCrtTime_Clock()
             {
-                uint result = CrtTime_Clock;
-                return result;
+                return CrtTime_Clock;
             }
 
             public void SetCrtTime_Clock(uint crtTime_Clock)
@@ -1458,8 +1403,7 @@ namespace WaterSpCLRDLL
 
             public uint GetCrtTime_Progress()
             {
-                uint result = CrtTime_Progress;
-                return result;
+                return CrtTime_Progress;
             }
 
             public void SetCrtTime_Progress(uint crtTime_Progress)
@@ -1469,8 +1413,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -1480,8 +1423,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -1491,8 +1433,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -1557,8 +1498,7 @@ namespace WaterSpCLRDLL
 
             public unsafe byte* MemberToArray()
             {
-                byte* result = SerializeRHLoggingSend(cmd_GetRHLoggingData_Send);
-                return result;
+                return SerializeRHLoggingSend(cmd_GetRHLoggingData_Send);
             }
 
             /// <summary>
@@ -1567,14 +1507,12 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = GetRHLoggingSendSize(cmd_GetRHLoggingData_Send);
-                return result;
+                return GetRHLoggingSendSize(cmd_GetRHLoggingData_Send);
             }
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -1584,8 +1522,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -1595,8 +1532,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -1606,8 +1542,7 @@ namespace WaterSpCLRDLL
 
             public uint GetEndTime()
             {
-                uint result = EndTime;
-                return result;
+                return EndTime;
             }
 
             public void SetEndTime(uint endTime)
@@ -1703,9 +1638,8 @@ namespace WaterSpCLRDLL
                 }
                 if (logData != null)
                 {
-                    // The fixed bound 120 equals DefRHONEDOWNLOAD_COUNT. Keep the two in step; a
-                    // shorter logData array makes this loop throw.
-                    for (int i = 0; i < 120; i++)
+                    // A logData array shorter than DefRHONEDOWNLOAD_COUNT makes this loop throw.
+                    for (int i = 0; i < DefRHONEDOWNLOAD_COUNT; i++)
                     {
                         IDisposable iDisposable = logData[i];
                         if (iDisposable != null)
@@ -1720,8 +1654,7 @@ namespace WaterSpCLRDLL
 
             public uint GetLastTime()
             {
-                uint result = LastTime;
-                return result;
+                return LastTime;
             }
 
             public void SetLastTime(uint lastTime)
@@ -1731,8 +1664,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetRecInterval()
             {
-                ushort result = RecInterval;
-                return result;
+                return RecInterval;
             }
 
             public void SetRecInterval(ushort recInterval)
@@ -1742,8 +1674,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -1753,8 +1684,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -1764,8 +1694,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -1828,8 +1757,7 @@ namespace WaterSpCLRDLL
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetDummySize(dummyClass);
-                return result;
+                return GetDummySize(dummyClass);
             }
 
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -1881,8 +1809,7 @@ namespace WaterSpCLRDLL
 
             public uint GetPathTimeFromLastData()
             {
-                uint result = PathTimeFromLastData;
-                return result;
+                return PathTimeFromLastData;
             }
 
             public void SetPathTimeFromLastData(uint d)
@@ -1892,8 +1819,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCurrentTempr()
             {
-                ushort result = CurrentTempr;
-                return result;
+                return CurrentTempr;
             }
 
             public void SetCurrentTempr(ushort d)
@@ -1903,8 +1829,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCurrentHumi()
             {
-                ushort result = CurrentHumi;
-                return result;
+                return CurrentHumi;
             }
 
             public void SetCurrentHumi(ushort d)
@@ -1914,8 +1839,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetBatteryRemain()
             {
-                ushort result = BatteryRemain;
-                return result;
+                return BatteryRemain;
             }
 
             public void SetBatteryRemain(ushort d)
@@ -1925,8 +1849,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetLastRecTempr()
             {
-                ushort result = LastRecTempr;
-                return result;
+                return LastRecTempr;
             }
 
             public void SetLastRecTempr(ushort d)
@@ -1936,8 +1859,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetLastRecHumi()
             {
-                ushort result = LastRecHumi;
-                return result;
+                return LastRecHumi;
             }
 
             public void SetLastRecHumi(ushort d)
@@ -1994,14 +1916,12 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = GetLogging320SendSize(_cmd_GetLoggingData_320_Send);
-                return result;
+                return GetLogging320SendSize(_cmd_GetLoggingData_320_Send);
             }
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -2011,8 +1931,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -2022,8 +1941,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -2033,8 +1951,7 @@ namespace WaterSpCLRDLL
 
             public uint GetDownloadSecCount()
             {
-                uint result = DownloadSecCount;
-                return result;
+                return DownloadSecCount;
             }
 
             public void SetDownloadSecCount(uint downloadSecCount)
@@ -2102,7 +2019,7 @@ namespace WaterSpCLRDLL
         }
 
         /// <summary>
-        /// Owns the native reply and the logData entries, released through the fixed 120-slot loop.
+        /// Owns the native reply and the logData entries, released through the logData loop.
         /// </summary>
         public class Cmd_GetLoggingData_320_Recv_CLI : global::System.IDisposable
         {
@@ -2139,9 +2056,9 @@ namespace WaterSpCLRDLL
                 }
                 if (logData != null)
                 {
-                    // The fixed bound 120 is shared with the RH receive class. A shorter logData
-                    // array makes this loop throw during Dispose.
-                    for (int i = 0; i < 120; i++)
+                    // The bound is shared with the RH receive class. A shorter logData array makes
+                    // this loop throw during Dispose.
+                    for (int i = 0; i < DefRHONEDOWNLOAD_COUNT; i++)
                     {
                         IDisposable iDisposable = logData[i];
                         if (iDisposable != null)
@@ -2156,8 +2073,7 @@ namespace WaterSpCLRDLL
 
             public uint GetLastFromPathTime()
             {
-                uint result = LastFromPathTime;
-                return result;
+                return LastFromPathTime;
             }
 
             public void SetLastFromPathTime(uint lastFromPathTime)
@@ -2167,8 +2083,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetLastRecNumber()
             {
-                ushort result = LastRecNumber;
-                return result;
+                return LastRecNumber;
             }
 
             public void SetLastRecNumber(ushort lastRecNumber)
@@ -2178,8 +2093,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetRecInterval()
             {
-                ushort result = RecInterval;
-                return result;
+                return RecInterval;
             }
 
             public void SetRecInterval(ushort recInterval)
@@ -2189,8 +2103,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetBasePos()
             {
-                ushort result = BasePos;
-                return result;
+                return BasePos;
             }
 
             public void SetBasePos(ushort basePos)
@@ -2200,8 +2113,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -2211,8 +2123,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -2232,8 +2143,7 @@ namespace WaterSpCLRDLL
 
             public uint GetLastComPathTime()
             {
-                uint result = LastComPathTime;
-                return result;
+                return LastComPathTime;
             }
 
             public void SetLastComPathTime(uint d)
@@ -2285,14 +2195,12 @@ namespace WaterSpCLRDLL
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetReadDataAddrSendSize(_cmd_ReadDataAddr_Send);
-                return result;
+                return GetReadDataAddrSendSize(_cmd_ReadDataAddr_Send);
             }
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -2302,8 +2210,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -2359,8 +2266,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetStartPos()
             {
-                ushort result = StartPos;
-                return result;
+                return StartPos;
             }
 
             public void SetStartPos(ushort startPos)
@@ -2370,8 +2276,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -2440,8 +2345,7 @@ namespace WaterSpCLRDLL
 
             public unsafe ushort GetAllSendSize()
             {
-                ushort result = GetWriteConfigSendSize(_cmd_WriteConfig_Send);
-                return result;
+                return GetWriteConfigSendSize(_cmd_WriteConfig_Send);
             }
 
             /// <summary>
@@ -2449,8 +2353,7 @@ namespace WaterSpCLRDLL
             /// </summary>
             public byte[] GetConfigData()
             {
-                byte[] result = _writeData;
-                return result;
+                return _writeData;
             }
 
             /// <summary>
@@ -2515,14 +2418,12 @@ namespace WaterSpCLRDLL
             /// </summary>
             public unsafe byte GetAllSendSize()
             {
-                byte result = GetReadConfigSendSize(_cmd_ReadConfig_Send);
-                return result;
+                return GetReadConfigSendSize(_cmd_ReadConfig_Send);
             }
 
             public ushort GetConfigNo()
             {
-                ushort result = ConfigNo;
-                return result;
+                return ConfigNo;
             }
 
             public void SetConfigNo(ushort configNo)
@@ -2532,8 +2433,7 @@ namespace WaterSpCLRDLL
 
             public ushort GetCount()
             {
-                ushort result = Count;
-                return result;
+                return Count;
             }
 
             public void SetCount(ushort count)
@@ -2596,14 +2496,14 @@ namespace WaterSpCLRDLL
             }
 
             /// <summary>
-            /// Copies exactly 32 bytes, the same as DefCONFIGDATA_COUNT, from the native buffer
-            /// into the caller's array. readData must hold at least 32 elements; the native side
-            /// must return at least 32 readable bytes.
+            /// Copies exactly DefCONFIGDATA_COUNT (32) bytes from the native buffer into the caller's
+            /// array. readData must hold at least 32 elements; the native side must return at least
+            /// 32 readable bytes.
             /// </summary>
             public unsafe void GetReadData(byte[] readData)
             {
                 byte* retBuf = GetReadConfigData(_cmd_ReadConfig_Recv);
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < DefCONFIGDATA_COUNT; i++)
                 {
                     readData[i] = retBuf[i];
                 }
