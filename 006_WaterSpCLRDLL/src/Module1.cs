@@ -471,37 +471,37 @@ internal partial class Module1
 		*(ushort*)data = startPos;
 	}
 
-	internal unsafe static uint GetLogging320Field16(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static uint GetLogging320LastComPathTime(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(uint*)((byte*)data + 16);
 	}
 
-	internal unsafe static ushort GetLogging320Field12(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static ushort GetLogging320Count(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 12);
 	}
 
-	internal unsafe static ushort GetLogging320Field10(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static ushort GetLogging320StartPos(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 10);
 	}
 
-	internal unsafe static ushort GetLogging320Field8(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static ushort GetLogging320BasePos(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 8);
 	}
 
-	internal unsafe static ushort GetLogging320Field6(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static ushort GetLogging320RecInterval(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 6);
 	}
 
-	internal unsafe static ushort GetLogging320Field4(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static ushort GetLogging320LastRecNumber(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 4);
 	}
 
-	internal unsafe static uint GetLogging320Field0(Cmd_GetLoggingData_320_Recv* data)
+	internal unsafe static uint GetLogging320LastFromPathTime(Cmd_GetLoggingData_320_Recv* data)
 	{
 		return *(uint*)data;
 	}
@@ -525,32 +525,32 @@ internal partial class Module1
 		*(ushort*)data = basePos;
 	}
 
-	internal unsafe static ushort GetCurrentDataField12(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static ushort GetCurrentDataLastRecHumi(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 12);
 	}
 
-	internal unsafe static ushort GetCurrentDataField10(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static ushort GetCurrentDataLastRecTempr(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 10);
 	}
 
-	internal unsafe static ushort GetCurrentDataField8(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static ushort GetCurrentDataBatteryRemain(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 8);
 	}
 
-	internal unsafe static ushort GetCurrentDataField6(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static ushort GetCurrentDataHumi(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 6);
 	}
 
-	internal unsafe static ushort GetCurrentDataField4(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static ushort GetCurrentDataTempr(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(ushort*)((byte*)data + 4);
 	}
 
-	internal unsafe static uint GetCurrentDataField0(Cmd_GetCurrentData_Recv* data)
+	internal unsafe static uint GetCurrentDataPathTimeFromLastData(Cmd_GetCurrentData_Recv* data)
 	{
 		return *(uint*)data;
 	}
@@ -760,17 +760,17 @@ internal partial class Module1
 		return data;
 	}
 
-	internal unsafe static sbyte* GetRssiField512(RSSIInfoComData* data)
+	internal unsafe static sbyte* GetRssiLevel(RSSIInfoComData* data)
 	{
 		return (sbyte*)((byte*)data + 512);
 	}
 
-	internal unsafe static ushort* GetRssiField256(RSSIInfoComData* data)
+	internal unsafe static ushort* GetRssiTo(RSSIInfoComData* data)
 	{
 		return (ushort*)((byte*)data + 256);
 	}
 
-	internal unsafe static ushort* GetRssiField0(RSSIInfoComData* data)
+	internal unsafe static ushort* GetRssiFrom(RSSIInfoComData* data)
 	{
 		return (ushort*)data;
 	}
@@ -784,22 +784,22 @@ internal partial class Module1
 		return data;
 	}
 
-	internal unsafe static ushort GetDeviceInfoField8(DeviceInfoComData* data)
+	internal unsafe static ushort GetDeviceInfoChannelId(DeviceInfoComData* data)
 	{
 		return *(ushort*)((byte*)data + 8);
 	}
 
-	internal unsafe static ushort GetDeviceInfoField6(DeviceInfoComData* data)
+	internal unsafe static ushort GetDeviceInfoAddrId(DeviceInfoComData* data)
 	{
 		return *(ushort*)((byte*)data + 6);
 	}
 
-	internal unsafe static ushort GetDeviceInfoField4(DeviceInfoComData* data)
+	internal unsafe static ushort GetDeviceInfoGroupId(DeviceInfoComData* data)
 	{
 		return *(ushort*)((byte*)data + 4);
 	}
 
-	internal unsafe static uint GetDeviceInfoField0(DeviceInfoComData* data)
+	internal unsafe static uint GetDeviceInfoSerialId(DeviceInfoComData* data)
 	{
 		return *(uint*)data;
 	}

@@ -50,10 +50,10 @@ namespace WaterSpCLRDLL
             if (result)
             {
                 DeviceInfoComData* body = (DeviceInfoComData*)((byte*)response + 84);
-                recv.cmdData.SetSerialID(GetDeviceInfoField0(body));
-                recv.cmdData.SetGroupID(GetDeviceInfoField4(body));
-                recv.cmdData.SetAddrID(GetDeviceInfoField6(body));
-                recv.cmdData.SetChannelID(GetDeviceInfoField8(body));
+                recv.cmdData.SetSerialID(GetDeviceInfoSerialId(body));
+                recv.cmdData.SetGroupID(GetDeviceInfoGroupId(body));
+                recv.cmdData.SetAddrID(GetDeviceInfoAddrId(body));
+                recv.cmdData.SetChannelID(GetDeviceInfoChannelId(body));
             }
             delete(request);
             delete(response);
@@ -81,9 +81,9 @@ namespace WaterSpCLRDLL
             if (result)
             {
                 RSSIInfoComData* body = (RSSIInfoComData*)((byte*)response + 84);
-                recv.cmdData.SetFrom(GetRssiField0(body));
-                recv.cmdData.SetTo(GetRssiField256(body));
-                recv.cmdData.SetRssi(GetRssiField512(body));
+                recv.cmdData.SetFrom(GetRssiFrom(body));
+                recv.cmdData.SetTo(GetRssiTo(body));
+                recv.cmdData.SetRssi(GetRssiLevel(body));
             }
             delete(request);
             delete(response);
@@ -99,12 +99,12 @@ namespace WaterSpCLRDLL
             if (result)
             {
                 Cmd_GetCurrentData_Recv* body = (Cmd_GetCurrentData_Recv*)((byte*)response + 84);
-                recv.cmdData.SetPathTimeFromLastData(GetCurrentDataField0(body));
-                recv.cmdData.SetCurrentTempr(GetCurrentDataField4(body));
-                recv.cmdData.SetCurrentHumi(GetCurrentDataField6(body));
-                recv.cmdData.SetBatteryRemain(GetCurrentDataField8(body));
-                recv.cmdData.SetLastRecTempr(GetCurrentDataField10(body));
-                recv.cmdData.SetLastRecHumi(GetCurrentDataField12(body));
+                recv.cmdData.SetPathTimeFromLastData(GetCurrentDataPathTimeFromLastData(body));
+                recv.cmdData.SetCurrentTempr(GetCurrentDataTempr(body));
+                recv.cmdData.SetCurrentHumi(GetCurrentDataHumi(body));
+                recv.cmdData.SetBatteryRemain(GetCurrentDataBatteryRemain(body));
+                recv.cmdData.SetLastRecTempr(GetCurrentDataLastRecTempr(body));
+                recv.cmdData.SetLastRecHumi(GetCurrentDataLastRecHumi(body));
             }
             delete(request);
             delete(response);
@@ -135,13 +135,13 @@ namespace WaterSpCLRDLL
                 if (result)
                 {
                     Cmd_GetLoggingData_320_Recv_CLI packet = recv[j].cmdData;
-                    packet.SetLastFromPathTime(GetLogging320Field0(body));
-                    packet.SetLastRecNumber(GetLogging320Field4(body));
-                    packet.SetRecInterval(GetLogging320Field6(body));
-                    packet.SetBasePos(GetLogging320Field8(body));
-                    packet.SetStartPos(GetLogging320Field10(body));
-                    packet.SetCount(GetLogging320Field12(body));
-                    packet.SetLastComPathTime(GetLogging320Field16(body));
+                    packet.SetLastFromPathTime(GetLogging320LastFromPathTime(body));
+                    packet.SetLastRecNumber(GetLogging320LastRecNumber(body));
+                    packet.SetRecInterval(GetLogging320RecInterval(body));
+                    packet.SetBasePos(GetLogging320BasePos(body));
+                    packet.SetStartPos(GetLogging320StartPos(body));
+                    packet.SetCount(GetLogging320Count(body));
+                    packet.SetLastComPathTime(GetLogging320LastComPathTime(body));
                     for (int i = 0; i < packet.logData.Length; i++)
                     {
                         ushort* record = (ushort*)((byte*)body + 20 + i * 4);
